@@ -1,0 +1,81 @@
+using ZENNOBEX.DataSelect;
+using ZENNOBEX.Module.AddFileModule.Steps;
+using MahApps.Metro.Controls.Dialogs;
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Data;
+using System.Windows.Media.Animation;
+using ZENNOBEX.Service;
+using EOService;
+using HZY.Wpf.ImageEdit.Internal;
+using System.Security.Cryptography;
+using ZENNOBEX.TaxService;
+using ZENNOBEX.Common;
+using ZENNOBEX.ServiceProxy;
+using EOEntity;
+using MahApps.Metro;
+using Newtonsoft.Json.Linq;
+using System.IO.Compression;
+using ZENNOBEX.WPFMessageBox;
+
+namespace ZENNOBEX.Module.MainFileModule.PhotoJobProgress
+{
+    /// <summary>
+    /// PhotoServicesCatalogue.xaml 的交互逻辑
+    /// </summary>
+    public partial class PhotoServicesCatalogue : System.Windows.Controls.Page
+    {
+        ///----------------------------------------------------
+        /// <summary>
+        /// 宣告。
+        /// </summary>
+        private MainShell _shell;
+        private ZENNOBEX.EOService.JobService[] _jobServiceItems;
+
+        EOPhotoService.EOPhotoServiceClient epClient = new EOPhotoService.EOPhotoServiceClient();
+
+        public PhotoServicesCatalogue(MainShell mainshell)
+        {
+            _shell = mainshell;
+            this.InitializeComponent();
+        }
+
+        private void Page_Loaded(object sender, RoutedEventArgs e)
+        {
+            Bind();
+        }
+
+        /// <summary>
+        /// Shows the shell's progress indicator rather than the page's own, and keeps the title
+        /// hidden until the list arrives.
+        /// </summary>
+        private async void Bind()
+        {
+            _shell.progressIndicator.Visibility = Visibility.Visible;
+            laTitle.Visibility = Visibility.Hidden;
+
+            CollectionViewSource JobServicesDataDS = FindResource("JobServicesDataDS") as CollectionViewSource;
+            // The await resumes on the UI thread, so the lines below may touch controls and the
+            // binding source directly.
+            _jobServiceItems = await App.Controller.Client.GetPhotoJobServicesAsync(App.Controller.UserToken);
+                        
+            // Replacing the source rebuilds the service buttons from the new array.
+            JobServicesDataDS.Source = _jobServiceItems;
+
+            // The title and indicator are switched back only after the items are bound.
+            laTitle.Visibility = Visibility.Visible;
+            _shell.progressIndicator.Visibility = Visibility.Hidden;
+        }
+
+        private void btnService_Click(object sender, RoutedEventArgs e)
+        {
+            // The button's CommandParameter is bound to the item's JobNumber in the page's item
+            // template.
+            var jobNumber = (string)((Button)sender).CommandParameter;
+
+            var page = new JobProgress(_shell, jobNumber);
+            _shell.NavigatePage(page, "");
+        }
+    }
+}
