@@ -1,7 +1,4 @@
 namespace ZENNOBEX.htmlService {
-[System.Diagnostics.DebuggerStepThroughAttribute()]
-[System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-[System.ServiceModel.MessageContractAttribute(WrapperName="ET_CheckPwdAuto", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
 public partial class ET_CheckPwdAutoRequest {
     
     [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
@@ -22,9 +19,6 @@ public partial class ET_CheckPwdAutoRequest {
     [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=5)]
     public ulong currsucc;
     
-    public ET_CheckPwdAutoRequest() {
-    }
-    
     public ET_CheckPwdAutoRequest(string key, string psw, int drift, ulong lastsuff, int currdft, ulong currsucc) {
         this.key = key;
         this.psw = psw;
@@ -35,9 +29,6 @@ public partial class ET_CheckPwdAutoRequest {
     }
 }
 
-[System.Diagnostics.DebuggerStepThroughAttribute()]
-[System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-[System.ServiceModel.MessageContractAttribute(WrapperName="ET_CheckPwdAutoResponse", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
 public partial class ET_CheckPwdAutoResponse {
     
     [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
@@ -49,9 +40,6 @@ public partial class ET_CheckPwdAutoResponse {
     [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
     public ulong currsucc;
     
-    public ET_CheckPwdAutoResponse() {
-    }
-    
     public ET_CheckPwdAutoResponse(int ET_CheckPwdAutoResult, int currdft, ulong currsucc) {
         this.ET_CheckPwdAutoResult = ET_CheckPwdAutoResult;
         this.currdft = currdft;
@@ -59,9 +47,6 @@ public partial class ET_CheckPwdAutoResponse {
     }
 }
 
-[System.Diagnostics.DebuggerStepThroughAttribute()]
-[System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-[System.ServiceModel.MessageContractAttribute(WrapperName="ET_syncAuto", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
 public partial class ET_syncAutoRequest {
     
     [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
@@ -85,9 +70,6 @@ public partial class ET_syncAutoRequest {
     [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=6)]
     public ulong currsucc;
     
-    public ET_syncAutoRequest() {
-    }
-    
     public ET_syncAutoRequest(string key, string opt1, string opt2, int drift, ulong lastsuff, int currdft, ulong currsucc) {
         this.key = key;
         this.opt1 = opt1;
@@ -99,9 +81,6 @@ public partial class ET_syncAutoRequest {
     }
 }
 
-[System.Diagnostics.DebuggerStepThroughAttribute()]
-[System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-[System.ServiceModel.MessageContractAttribute(WrapperName="ET_syncAutoResponse", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
 public partial class ET_syncAutoResponse {
     
     [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
@@ -112,9 +91,6 @@ public partial class ET_syncAutoResponse {
     
     [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
     public ulong currsucc;
-    
-    public ET_syncAutoResponse() {
-    }
     
     public ET_syncAutoResponse(int ET_syncAutoResult, int currdft, ulong currsucc) {
         this.ET_syncAutoResult = ET_syncAutoResult;

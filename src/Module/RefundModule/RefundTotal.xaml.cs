@@ -6,7 +6,6 @@ using System.Windows.Input;
 using System.Windows.Controls;
 using ZENNOBEX.Common;
 using ZENNOBEX.UControl;
-using MahApps.Metro.Controls.Dialogs;
 
 using System.ServiceModel;
 using System.Collections.Generic;

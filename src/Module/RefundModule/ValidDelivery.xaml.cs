@@ -3,7 +3,6 @@ using ZENNOBEX;
 
 using System.Windows;
 using System.Windows.Controls;
-using MahApps.Metro.Controls.Dialogs;
 using System.Windows.Input;
 
 using System.Windows.Threading;

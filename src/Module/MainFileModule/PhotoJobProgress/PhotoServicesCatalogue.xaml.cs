@@ -1,6 +1,5 @@
 using ZENNOBEX.DataSelect;
 using ZENNOBEX.Module.AddFileModule.Steps;
-using MahApps.Metro.Controls.Dialogs;
 using System;
 using System.Windows;
 using System.Windows.Controls;
@@ -14,7 +13,6 @@ using ZENNOBEX.TaxService;
 using ZENNOBEX.Common;
 using ZENNOBEX.ServiceProxy;
 using EOEntity;
-using MahApps.Metro;
 using Newtonsoft.Json.Linq;
 using System.IO.Compression;
 using ZENNOBEX.WPFMessageBox;

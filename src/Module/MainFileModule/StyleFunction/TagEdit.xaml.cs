@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using MahApps.Metro;
 using System.Security.Cryptography;
 using System.Windows.Controls.Primitives;
 using ZENNOBEX.EOService;
