@@ -10,7 +10,6 @@ using ZENNOBEX.EOService;
 using System.Windows.Media.Animation;
 using System.Xml;
 using System.Xml.Serialization;
-using ZENNOBEX.EOModel;
 using System.Data.SqlClient;
 using System.Configuration;
 using Tiger.Common;

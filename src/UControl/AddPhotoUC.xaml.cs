@@ -10,7 +10,6 @@ using System.Windows.Data;
 using System.Threading.Tasks;
 
 using EOEntity;
-using ZENNOBEX.Classes;
 using ZENNOBEX.UControl;
 
 using System.ServiceModel;

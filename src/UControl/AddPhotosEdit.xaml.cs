@@ -11,7 +11,6 @@ using System.Windows.Media.Imaging;
 using System.IO;
 using ZENNOBEX.EOService;
 using System.Windows.Controls.Primitives;
-using Tiger.EO;
 using ZENNOBEX.EOPhotoService;
 using MessageBox = System.Windows.MessageBox;
 using Color = ZENNOBEX.EOService.Color;

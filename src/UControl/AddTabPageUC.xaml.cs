@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 
 using EOEntity;
-using ZENNOBEX.Classes;
 using ZENNOBEX.UControl;
 using ZENNOBEX.EOService;
 

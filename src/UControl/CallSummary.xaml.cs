@@ -9,7 +9,6 @@ using System.Windows.Data;
 using System.Windows.Threading;
 
 using EOEntity;
-using ZENNOBEX.Classes;
 using ZENNOBEX.EOService;
 using ZENNOBEX.Common;
 using System.Net.NetworkInformation;

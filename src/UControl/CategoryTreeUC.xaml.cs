@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 
 using EOEntity;
-using ZENNOBEX.Classes;
 using ZENNOBEX.EOService;
 
 namespace ZENNOBEX.UControl

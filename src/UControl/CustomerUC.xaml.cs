@@ -9,7 +9,6 @@ using ZENNOBEX.EOService;
 using ZENNOBEX.UControl;
 using ZENNOBEX.Module.CallModule;
 using ZENNOBEX.Module.CustomerServiceModule.OrderFunction;
-using ZENNOBEX.Report;
 using MahApps.Metro.Controls;
 using System.Windows.Input;
 

@@ -9,7 +9,6 @@ using System.Windows.Documents;
 using System.Data;
 using ZENNOBEX.Common;
 using ZENNOBEX.EOService;
-using ZENNOBEX.Util;
 
 namespace ZENNOBEX.UControl
 {

@@ -4,8 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Shapes;
 using ZENNOBEX.EOService;
-using TigerControl.Control;
-using TigerControl;
 using System.Windows.Media.Animation;
 
 namespace ZENNOBEX.Module.CallModule

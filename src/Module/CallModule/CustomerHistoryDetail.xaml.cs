@@ -1,7 +1,5 @@
-using ZENNOBEX.DBClass;
 using System.Windows;
 using System.Windows.Controls;
-using ZENNOBEX.Global;
 
 namespace ZENNOBEX.Module.CallModule
 {

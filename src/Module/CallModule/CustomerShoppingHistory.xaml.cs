@@ -2,8 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using ZENNOBEX.DBClass;
-using ZENNOBEX.Global;
 using System.ServiceModel;
 using ZENNOBEX.UControl;
 

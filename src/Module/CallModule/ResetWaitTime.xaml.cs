@@ -2,7 +2,6 @@ using System;
 using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;
-using ZENNOBEX.Global;
 
 namespace ZENNOBEX.Module.CallModule
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
-using ZENNOBEX.Global;
 
 
 namespace ZENNOBEX.Module.CallModule

@@ -1,12 +1,6 @@
 using ZENNOBEX.Common;
 using ZENNOBEX.EOService;
-using ZENNOBEX.EOService.Factory;
-using ZENNOBEX.Module.AttachmentModule;
-using ZENNOBEX.Module.CommonModule;
 using ZENNOBEX.Module.MainFileModule.NewCatglog;
-using ZENNOBEX.Module.MainFileModule.OtherStyles.Capacity;
-using ZENNOBEX.Module.MainFileModule.Styles;
-using ZENNOBEX.Module.MainFileModule.Target;
 using ZENNOBEX.UControl;
 using Microsoft.Win32;
 using System;

@@ -1,4 +1,3 @@
-using ZENNOBEX.Common.Manager;
 using ZENNOBEX.EOService;
 using ZENNOBEX.Module.MainFileModule.StyleFunction;
 using ZENNOBEX.UControl;

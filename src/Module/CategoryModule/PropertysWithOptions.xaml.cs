@@ -1,6 +1,5 @@
 using ZENNOBEX.Common;
 using ZENNOBEX.EOService;
-using ZENNOBEX.IModule.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,5 +1,4 @@
 using ZENNOBEX.EOService;
-using ZENNOBEX.Service;
 using System;
 using System.Data;
 using System.Linq;

@@ -1,6 +1,4 @@
 using ZENNOBEX.EOService;
-using ZENNOBEX.Resources;
-using ZENNOBEX.Service;
 using ZENNOBEX.UControl;
 using MahApps.Metro.Controls;
 using System;

@@ -1,5 +1,4 @@
 using ZENNOBEX.EOService;
-using ZENNOBEX.Module.MainFileModule.VideoManage_New;
 using ZENNOBEX.UControl;
 using System;
 using System.Linq;

@@ -1,7 +1,6 @@
 namespace ZENNOBEX.Module.MainFileModule.Model
 {
     using ZENNOBEX.EOService;
-    using ZENNOBEX.Module.MainFileModule.View;
     using ZENNOBEX.UControl;
     using System;
     using System.IO;

@@ -1,7 +1,6 @@
 using ZENNOBEX;
 using ZENNOBEX.Common;
 using ZENNOBEX.EOService;
-using ZENNOBEX.Service;
 using EOEntity;
 using FaceppSDK;
 using System;

@@ -1,8 +1,6 @@
 namespace ZENNOBEX.Module.MainFileModule.Model
 {
     using ZENNOBEX.Common;
-    using ZENNOBEX.CommonDialog;
-    using ZENNOBEX.EOModel;
     using ZENNOBEX.EOService;
     using ZENNOBEX.UControl;
     using System;

@@ -1,7 +1,6 @@
 namespace ZENNOBEX.Module.MainFileModule.Model
 {
     using ZENNOBEX.Common;
-    using ZENNOBEX.EOModel;
     using ZENNOBEX.EOService;
     using System;
     using System.CodeDom.Compiler;

@@ -8,7 +8,6 @@ using ZENNOBEX.Common;
 using ZENNOBEX.EOPhotoService;
 using System.IO;
 using ZENNOBEX.UControl;
-using ZENNOBEX.CustomerPhotoService;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;

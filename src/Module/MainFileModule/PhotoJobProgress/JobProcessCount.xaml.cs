@@ -1,5 +1,4 @@
 using ZENNOBEX.EOService;
-using ZENNOBEX.Resource;
 using ZENNOBEX.UControl;
 using EOEntity;
 using System;

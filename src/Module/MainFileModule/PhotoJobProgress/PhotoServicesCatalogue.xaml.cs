@@ -1,21 +1,13 @@
-using ZENNOBEX.DataSelect;
-using ZENNOBEX.Module.AddFileModule.Steps;
 using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Media.Animation;
-using ZENNOBEX.Service;
-using EOService;
-using HZY.Wpf.ImageEdit.Internal;
 using System.Security.Cryptography;
-using ZENNOBEX.TaxService;
 using ZENNOBEX.Common;
-using ZENNOBEX.ServiceProxy;
 using EOEntity;
 using Newtonsoft.Json.Linq;
 using System.IO.Compression;
-using ZENNOBEX.WPFMessageBox;
 
 namespace ZENNOBEX.Module.MainFileModule.PhotoJobProgress
 {

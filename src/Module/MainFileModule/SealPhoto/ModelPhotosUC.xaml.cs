@@ -1,7 +1,6 @@
 using ZENNOBEX;
 using ZENNOBEX.EOService;
 using ZENNOBEX.Module.MainFileModule.SealPhoto;
-using ZENNOBEX.PrinterService;
 using ZENNOBEX.UControl;
 using Microsoft.Win32;
 using System;

@@ -1,6 +1,3 @@
-using ZENNOBEX.Service;
-using ZENNOBEX.Service.Sparrow;
-using ZENNOBEX.Service.Sparrow.Generic;
 using MahApps.Metro.Controls;
 using System;
 using System.IO;
@@ -14,10 +11,8 @@ using System.Windows.Media.Imaging;
 using System.Windows.Threading;
 using Microsoft.Office.Interop.Excel;
 using System.Runtime.Serialization.Formatters.Binary;
-using TigerCommon;
 using System.Xml.Serialization;
 using Newtonsoft.Json;
-using ZENNOBEX.Module.BomDao;
 
 using ZENNOBEX.EOService;
 

@@ -1,5 +1,4 @@
 using ZENNOBEX.EOService;
-using ZENNOBEX.PrinterService;
 using Microsoft.Win32;
 using System;
 using System.Data;

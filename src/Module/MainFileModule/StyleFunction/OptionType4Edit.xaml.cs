@@ -1,6 +1,5 @@
 using ZENNOBEX.EOService;
 using ZENNOBEX.UControl;
-using ZENNOBEX.Variable;
 using System;
 using System.Collections.Generic;
 using System.Linq;

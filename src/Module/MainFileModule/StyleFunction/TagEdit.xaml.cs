@@ -7,16 +7,11 @@ using System.Windows.Controls.Primitives;
 using ZENNOBEX.EOService;
 using System.Xml.Serialization;
 using Newtonsoft.Json;
-using ZENNOBEX.Controller;
 using ColorMine.ColorSpaces;
 using ColorMine.ColorSpaces.Comparisons;
 using System.Windows.Media.Animation;
-using ZENNOBEX.CustomWindow;
-using ZENNOBEX.Module.MainFileModule.Other;
-using ZENNOBEX.Other;
 using Microsoft.AspNet.SignalR.Client;
 using Microsoft.AspNet.SignalR.Client.Hubs;
-using ZENNOBEX.Module.MainFileModule.Selection;
 
 namespace ZENNOBEX.Module.MainFileModule.StyleFunction
 {

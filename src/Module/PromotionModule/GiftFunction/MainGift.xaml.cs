@@ -1,7 +1,5 @@
 using System.Windows;
-using EOMessage;
 using ZENNOBEX.UControl;
-using ZENNOBEX.Base;
 using ZENNOBEX.EOService;
 
 namespace ZENNOBEX.Module.PromotionModule.GiftFunction

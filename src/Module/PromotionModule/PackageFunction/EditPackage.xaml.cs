@@ -1,6 +1,5 @@
 using ZENNOBEX.Common;
 using ZENNOBEX.EOService;
-using ZENNOBEX.Helper;
 using ZENNOBEX.UControl;
 using MahApps.Metro.Controls;
 using System;

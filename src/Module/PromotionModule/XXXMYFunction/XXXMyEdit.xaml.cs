@@ -8,7 +8,6 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Documents;
 using System.Windows.Media.Animation;
-using EO.UWP.TigerType;
 using ZENNOBEX.UControl;
 using Style = ZENNOBEX.EOService.Style;
 

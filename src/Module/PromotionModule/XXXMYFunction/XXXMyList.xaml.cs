@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using ZENNOBEX.Common;
-using EO.Base;
 using ZENNOBEX.EOService;
 
 namespace ZENNOBEX.Module.PromotionModule.XXXMYFunction

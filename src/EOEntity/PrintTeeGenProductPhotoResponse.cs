@@ -1,0 +1,8 @@
+namespace EOEntity
+{
+    public class PrintTeeGenProductPhotoResponse
+    {
+        public bool Result { get; set; }
+        public string Message { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace EOEntity
+{
+    //收货人
+    public class Receiver
+    {
+    }
+}
