@@ -1,4 +1,4 @@
-namespace ZENNOBEX.AlnoFen {
+namespace ZENNOBEX.EOService {
     
     
     /// <summary>

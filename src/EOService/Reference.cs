@@ -4,6 +4,82 @@ namespace ZENNOBEX.EOService {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="TbExchangeAgree", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    public partial class TbExchangeAgreeRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public System.Guid usertoken;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
+        public string orderid;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
+        public int operatorId;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
+        public string loginname;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=4)]
+        public string leaveMsg;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=5)]
+        public long disputeId;
+        
+        public TbExchangeAgreeRequest() {
+        }
+        
+        public TbExchangeAgreeRequest(System.Guid usertoken, string orderid, int operatorId, string loginname, string leaveMsg, long disputeId) {
+            this.usertoken = usertoken;
+            this.orderid = orderid;
+            this.operatorId = operatorId;
+            this.loginname = loginname;
+            this.leaveMsg = leaveMsg;
+            this.disputeId = disputeId;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="TbExchangeAgreeResponse", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    public partial class TbExchangeAgreeResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public bool TbExchangeAgreeResult;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
+        public string errMsg;
+        
+        public TbExchangeAgreeResponse() {
+        }
+        
+        public TbExchangeAgreeResponse(bool TbExchangeAgreeResult, string errMsg) {
+            this.TbExchangeAgreeResult = TbExchangeAgreeResult;
+            this.errMsg = errMsg;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="AddExchangeMessage", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    public partial class AddExchangeMessageRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public long disputeId;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
+        public string content;
+        
+        public AddExchangeMessageRequest() {
+        }
+        
+        public AddExchangeMessageRequest(long disputeId, string content) {
+            this.disputeId = disputeId;
+            this.content = content;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.MessageContractAttribute(WrapperName="AddExchangeMessageResponse", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
     public partial class AddExchangeMessageResponse {
         
