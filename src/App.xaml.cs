@@ -20,6 +20,7 @@ namespace ZENNOBEX
             // Controller stays null until startup runs; anything reading App.Controller earlier,
             // such as a static initializer, gets null.
             _control = new AppController();
+            ZENNOBEX.Common.Common.LoadLanguageFile("Resources/zh-rCN.xaml");
         }
     }
 }

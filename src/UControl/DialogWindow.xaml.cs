@@ -1,5 +1,4 @@
 using FaceppSDK;
-using FaceppSDK.RequestInterfaces;
 using Microsoft.AspNet.SignalR.Client;
 using System;
 using System.Runtime.Serialization.Json;
