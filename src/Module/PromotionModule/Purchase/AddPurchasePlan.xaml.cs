@@ -271,9 +271,9 @@ namespace ZENNOBEX.Module.PromotionModule.Purchase
                         TextBox color = (TextBox)sp.Children[0];
                         TextBox size = (TextBox)sp.Children[1];
                         TextBox qty = (TextBox)sp.Children[2];
-                        // This key joins the TextBox objects themselves, not their Text, so the
-                        // duplicate filter compares the controls' string form rather than the
-                        // typed values.
+                        // This key joins the TextBox objects themselves, not their Text; a TextBox's
+                        // string form is "System.Windows.Controls.TextBox: <text>", so the typed
+                        // values still decide the key and duplicates are filtered.
                         string skun = style.Text + color + size;
                         //筛选重复数据 例如 颜色 “黑色”输入多次
                         if (!skunlist.Contains(skun))

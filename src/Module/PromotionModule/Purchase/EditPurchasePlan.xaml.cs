@@ -396,8 +396,9 @@ namespace ZENNOBEX.Module.PromotionModule.Purchase {
                             var color = (TextBox)sp.Children[0];
                             var size = (TextBox)sp.Children[1];
                             var qty = (TextBox)sp.Children[2];
-                            // Built from the TextBox objects rather than their Text, so each key
-                            // is unique per row; duplicate rows are still saved.
+                            // Built from the TextBox objects rather than their Text; their string
+                            // form "System.Windows.Controls.TextBox: <text>" carries the typed
+                            // values, so duplicate rows are still filtered.
                             string skun = style.Text + color + size;
                             //兩列有相同的數據則不更新
                             if (!skunlist.Contains(skun))
