@@ -195,6 +195,14 @@ namespace ZENNOBEX.EOService {
         protected void RaisePropertyChanged(string propertyName) { System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged; if ((propertyChanged != null)) { propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName)); } }
         private SizeSpecific[] DetailField;
         [System.Runtime.Serialization.DataMemberAttribute()] public SizeSpecific[] Detail { get { return this.DetailField; } set { this.DetailField = value; this.RaisePropertyChanged("Detail"); } }
+        private string StyleIDField;
+        [System.Runtime.Serialization.DataMemberAttribute()] public string StyleID { get { return this.StyleIDField; } set { this.StyleIDField = value; this.RaisePropertyChanged("StyleID"); } }
+        private string ColorIDField;
+        [System.Runtime.Serialization.DataMemberAttribute()] public string ColorID { get { return this.ColorIDField; } set { this.ColorIDField = value; this.RaisePropertyChanged("ColorID"); } }
+        private string ColorNameField;
+        [System.Runtime.Serialization.DataMemberAttribute()] public string ColorName { get { return this.ColorNameField; } set { this.ColorNameField = value; this.RaisePropertyChanged("ColorName"); } }
+        private string SizeIDField;
+        [System.Runtime.Serialization.DataMemberAttribute()] public string SizeID { get { return this.SizeIDField; } set { this.SizeIDField = value; this.RaisePropertyChanged("SizeID"); } }
     }
     
     [System.Runtime.Serialization.DataContractAttribute(Name="MarketPrice", Namespace="http://schemas.datacontract.org/2004/07/EOEntity")]
@@ -573,6 +581,8 @@ namespace ZENNOBEX.EOService {
         protected void RaisePropertyChanged(string propertyName) { System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged; if ((propertyChanged != null)) { propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName)); } }
         private string IDField;
         [System.Runtime.Serialization.DataMemberAttribute()] public string ID { get { return this.IDField; } set { this.IDField = value; this.RaisePropertyChanged("ID"); } }
+        private string NameField;
+        [System.Runtime.Serialization.DataMemberAttribute()] public string Name { get { return this.NameField; } set { this.NameField = value; this.RaisePropertyChanged("Name"); } }
     }
     
     [System.Runtime.Serialization.DataContractAttribute(Name="TabPage", Namespace="http://schemas.datacontract.org/2004/07/EOEntity")]

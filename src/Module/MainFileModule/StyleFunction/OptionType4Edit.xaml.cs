@@ -1,5 +1,6 @@
 using ZENNOBEX.EOService;
 using ZENNOBEX.UControl;
+using Style = System.Windows.Style;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -17,6 +17,7 @@ using ZENNOBEX.UControl;
 using Size = ZENNOBEX.EOService.Size;
 using Style = ZENNOBEX.EOService.Style;
 using Color = ZENNOBEX.EOService.Color;
+using CustomSize = ZENNOBEX.EOService.CustomSize;
 
 namespace ZENNOBEX.Module.MainFileModule.StyleFunction
 {
