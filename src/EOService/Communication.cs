@@ -162,6 +162,10 @@ namespace ZENNOBEX.EOService {
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData { get { return this.extensionDataField; } set { this.extensionDataField = value; } }
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         protected void RaisePropertyChanged(string propertyName) { System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged; if ((propertyChanged != null)) { propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName)); } }
+        private int TagIDField;
+        [System.Runtime.Serialization.DataMemberAttribute()] public int TagID { get { return this.TagIDField; } set { this.TagIDField = value; this.RaisePropertyChanged("TagID"); } }
+        private string TagNameField;
+        [System.Runtime.Serialization.DataMemberAttribute()] public string TagName { get { return this.TagNameField; } set { this.TagNameField = value; this.RaisePropertyChanged("TagName"); } }
     }
     
     [System.Runtime.Serialization.DataContractAttribute(Name="WebChat_Detail", Namespace="http://schemas.datacontract.org/2004/07/EOEntity")]

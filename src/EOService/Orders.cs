@@ -147,6 +147,10 @@ namespace ZENNOBEX.EOService {
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData { get { return this.extensionDataField; } set { this.extensionDataField = value; } }
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         protected void RaisePropertyChanged(string propertyName) { System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged; if ((propertyChanged != null)) { propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName)); } }
+        private int QtyField;
+        [System.Runtime.Serialization.DataMemberAttribute()] public int Qty { get { return this.QtyField; } set { this.QtyField = value; this.RaisePropertyChanged("Qty"); } }
+        private string SkuIDField;
+        [System.Runtime.Serialization.DataMemberAttribute()] public string SkuID { get { return this.SkuIDField; } set { this.SkuIDField = value; this.RaisePropertyChanged("SkuID"); } }
     }
     
     [System.Runtime.Serialization.DataContractAttribute(Name="OrderCluster", Namespace="http://schemas.datacontract.org/2004/07/EOEntity")]
@@ -341,6 +345,10 @@ namespace ZENNOBEX.EOService {
         protected void RaisePropertyChanged(string propertyName) { System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged; if ((propertyChanged != null)) { propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName)); } }
         private decimal SubTotalAmountField;
         [System.Runtime.Serialization.DataMemberAttribute()] public decimal SubTotalAmount { get { return this.SubTotalAmountField; } set { this.SubTotalAmountField = value; this.RaisePropertyChanged("SubTotalAmount"); } }
+        private int QtyField;
+        [System.Runtime.Serialization.DataMemberAttribute()] public int Qty { get { return this.QtyField; } set { this.QtyField = value; this.RaisePropertyChanged("Qty"); } }
+        private string SkuIDField;
+        [System.Runtime.Serialization.DataMemberAttribute()] public string SkuID { get { return this.SkuIDField; } set { this.SkuIDField = value; this.RaisePropertyChanged("SkuID"); } }
     }
     
     [System.Runtime.Serialization.DataContractAttribute(Name="TMRefundStatus", Namespace="http://schemas.datacontract.org/2004/07/EOEntity")]

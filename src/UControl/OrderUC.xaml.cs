@@ -171,7 +171,7 @@ namespace ZENNOBEX.UControl
             PopupWindow popupWindow = new PopupWindow();
             // Prefers OriginalOrderDetails when present and falls back to the current details when
             // it is null.
-            OrderOperationUC orderOperationUC = new OrderOperationUC(popupWindow, _orderID + (string)this.FindResource("orderOperation"),Ordermarket,_orderHeader.OriginalOrderDetails == null ? this._orderHeader.OrderDetails : this._orderHeader.OriginalOrderDetails);
+            OrderOperationUC orderOperationUC = new OrderOperationUC(popupWindow, _orderID,Ordermarket,_orderHeader.OriginalOrderDetails == null ? this._orderHeader.OrderDetails : this._orderHeader.OriginalOrderDetails);
             popupWindow.SetContent(orderOperationUC, _orderID + (string)this.FindResource("orderOperation"));
             popupWindow.ShowDialog();
         }

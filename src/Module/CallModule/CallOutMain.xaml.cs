@@ -526,6 +526,9 @@ namespace ZENNOBEX.Module.CallModule
             if (e.Key == Key.Return) BingSearch(txtKeyWord.Text.Trim());
         }
 
+        // The Storyboard sits in btnCall's resources, where x:Name gives no field.
+        private Storyboard phonestory { get { return (Storyboard)btnCall.Resources["phonestoryKey"]; } }
+
         private void OnRang()
         {
             DoubleAnimation ani = new DoubleAnimation();

@@ -13,6 +13,7 @@ using EOEntity;
 using ZENNOBEX.RefundPOS;
 using ZENNOBEX.EOService;
 using Receiver = ZENNOBEX.EOService.Receiver;
+using Sku = EOEntity.Sku;
 
 namespace ZENNOBEX.Module.RefundModule
 {

@@ -9,6 +9,8 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using Receiver = ZENNOBEX.EOService.Receiver;
+using Sku = EOEntity.Sku;
 
 namespace ZENNOBEX.Module.RefundModule
 {
