@@ -195,6 +195,8 @@ namespace ZENNOBEX.EOService {
         protected void RaisePropertyChanged(string propertyName) { System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged; if ((propertyChanged != null)) { propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName)); } }
         private SizeSpecific[] DetailField;
         [System.Runtime.Serialization.DataMemberAttribute()] public SizeSpecific[] Detail { get { return this.DetailField; } set { this.DetailField = value; this.RaisePropertyChanged("Detail"); } }
+        private string Value1Field;
+        [System.Runtime.Serialization.DataMemberAttribute()] public string Value1 { get { return this.Value1Field; } set { this.Value1Field = value; this.RaisePropertyChanged("Value1"); } }
     }
     
     [System.Runtime.Serialization.DataContractAttribute(Name="MarketPrice", Namespace="http://schemas.datacontract.org/2004/07/EOEntity")]
