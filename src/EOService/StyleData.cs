@@ -203,6 +203,8 @@ namespace ZENNOBEX.EOService {
         [System.Runtime.Serialization.DataMemberAttribute()] public string ColorName { get { return this.ColorNameField; } set { this.ColorNameField = value; this.RaisePropertyChanged("ColorName"); } }
         private string SizeIDField;
         [System.Runtime.Serialization.DataMemberAttribute()] public string SizeID { get { return this.SizeIDField; } set { this.SizeIDField = value; this.RaisePropertyChanged("SizeID"); } }
+        private string Value1Field;
+        [System.Runtime.Serialization.DataMemberAttribute()] public string Value1 { get { return this.Value1Field; } set { this.Value1Field = value; this.RaisePropertyChanged("Value1"); } }
     }
     
     [System.Runtime.Serialization.DataContractAttribute(Name="MarketPrice", Namespace="http://schemas.datacontract.org/2004/07/EOEntity")]
