@@ -551,7 +551,7 @@ namespace ZENNOBEX
                     {
                         string title = (string)Application.Current.FindResource("MainWindow_Item_T_mail");
                         _shell000003_90 = new MainShell(title);
-                        TBRefundNew r = new TBRefundNew(_shell000003_90);
+                        var r = new Module.MainFileModule.TmRefund.TmailRefund(_shell000003_90);
                         _shell000003_90.NavigatePage(r, "");
                         _shell000003_90.Show();
                     }

@@ -213,6 +213,8 @@ namespace ZENNOBEX.EOService {
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData { get { return this.extensionDataField; } set { this.extensionDataField = value; } }
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         protected void RaisePropertyChanged(string propertyName) { System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged; if ((propertyChanged != null)) { propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName)); } }
+        private string OpenIDField;
+        [System.Runtime.Serialization.DataMemberAttribute()] public string OpenID { get { return this.OpenIDField; } set { this.OpenIDField = value; this.RaisePropertyChanged("OpenID"); } }
     }
     
     [System.Runtime.Serialization.DataContractAttribute(Name="WebChat_ShortcutMsg", Namespace="http://schemas.datacontract.org/2004/07/EOEntity")]

@@ -20,6 +20,7 @@ using ZENNOBEX.UControl;
 using System.Drawing.Imaging;
 using System.IO;
 using WpfAnimatedControl;
+using Color = System.Windows.Media.Color;
 
 namespace ZENNOBEX.UControl
 {

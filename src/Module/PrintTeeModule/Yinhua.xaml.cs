@@ -312,7 +312,7 @@ namespace ZENNOBEX.Module.PrintTeeModule
             btnProduct2.IsEnabled = false;
             btnProduct3.IsEnabled = false;
 
-            string result = await App.Controller.Client.PrintTee_GenProduceBatchAsync(language: "GIO",markets: "CN",colarType:"",specType:"");
+            string result = await App.Controller.Client.PrintTee_GenProduceBatchAsync(brand: "GIO",market: "CN",user:"",mode:"");
 
             if (!string.IsNullOrEmpty(result))
             {
@@ -336,7 +336,7 @@ namespace ZENNOBEX.Module.PrintTeeModule
             btnProduct2.IsEnabled = false;
             btnProduct3.IsEnabled = false;
 
-            string result = await App.Controller.Client.PrintTee_GenProduceBatchAsync(language: "GIO", markets: "CN", colarType: "", specType: "A");
+            string result = await App.Controller.Client.PrintTee_GenProduceBatchAsync(brand: "GIO", market: "CN", user: "", mode: "A");
 
             if (!string.IsNullOrEmpty(result))
             {
@@ -360,7 +360,7 @@ namespace ZENNOBEX.Module.PrintTeeModule
             btnProduct2.IsEnabled = false;
             btnProduct3.IsEnabled = false;
 
-            string result = await App.Controller.Client.PrintTee_GenProduceBatchAsync(language: "GIO", markets: "CN", colarType: "", specType: "B");
+            string result = await App.Controller.Client.PrintTee_GenProduceBatchAsync(brand: "GIO", market: "CN", user: "", mode: "B");
 
             if (!string.IsNullOrEmpty(result))
             {
@@ -402,7 +402,7 @@ namespace ZENNOBEX.Module.PrintTeeModule
         private async Task ShopListView()
         {
             batchDesc.Content = "当前批次：" + batchid;
-            YinhuaHead result = await App.Controller.Client.PrintTee_GetProducingItemsAsync(batchid, typeOnly: "");
+            YinhuaHead result = await App.Controller.Client.PrintTee_GetProducingItemsAsync(batchid, isShowAll: "");
             _curItems = result.YinhuaItems;
             lbOrder2.Content = "订单数量：" + result.OrderQty;
             lbStyle.Content = "款式种数：" + result.StyleQty;
@@ -429,7 +429,7 @@ namespace ZENNOBEX.Module.PrintTeeModule
         private async void btnShowAll_Click(object sender, RoutedEventArgs e)
         {
             ms.SetStartProcessing();
-            YinhuaHead result = await App.Controller.Client.PrintTee_GetProducingItemsAsync(batchid, typeOnly: "A");
+            YinhuaHead result = await App.Controller.Client.PrintTee_GetProducingItemsAsync(batchid, isShowAll: "A");
             _curItems = result.YinhuaItems;
             lbOrder2.Content = "订单数量：" + result.OrderQty;
             lbStyle.Content = "款式种数：" + result.StyleQty;
@@ -470,7 +470,7 @@ namespace ZENNOBEX.Module.PrintTeeModule
 
                     ms.SetStartProcessing();
                     skutext.Text = "";
-                    YinhuaHead yinhuaHead = await App.Controller.Client.PrintTee_GetProducingItemsAsync(batchid, typeOnly: "");
+                    YinhuaHead yinhuaHead = await App.Controller.Client.PrintTee_GetProducingItemsAsync(batchid, isShowAll: "");
                     _curItems = yinhuaHead.YinhuaItems;
                     lbSelect.Content = "已选择：" + "0";
                     productList.ItemsSource = null;

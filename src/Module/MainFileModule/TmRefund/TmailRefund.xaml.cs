@@ -227,6 +227,18 @@ namespace ZENNOBEX.Module.MainFileModule.TmRefund
         }
 
         /// <summary>
+        /// 换货详情：按当前选择的状态在新窗口打开
+        /// </summary>
+        private void detail_Click(object sender, RoutedEventArgs e)
+        {
+            ZENNOBEX.EOService.TmRefund tm = (ZENNOBEX.EOService.TmRefund)((Button)sender).DataContext;
+            MainShell mn = new MainShell("");
+            var page = new TmailRefundDetail(tm.Orderid, tm.Tbid, SelectStatus, mn);
+            mn.NavigatePage(page, "天猫退换货管理");
+            mn.Show();
+        }
+
+        /// <summary>
         /// 换货协商历史查看
         /// </summary>
         /// <param name="sender"></param>
