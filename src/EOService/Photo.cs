@@ -40,8 +40,8 @@ namespace ZENNOBEX.EOService {
         [System.Runtime.Serialization.DataMemberAttribute()] public bool CutReset { get { return this.CutResetField; } set { this.CutResetField = value; this.RaisePropertyChanged("CutReset"); } }
         private int CutTopField;
         [System.Runtime.Serialization.DataMemberAttribute()] public int CutTop { get { return this.CutTopField; } set { this.CutTopField = value; this.RaisePropertyChanged("CutTop"); } }
-        private string CutTypeField;
-        [System.Runtime.Serialization.DataMemberAttribute()] public string CutType { get { return this.CutTypeField; } set { this.CutTypeField = value; this.RaisePropertyChanged("CutType"); } }
+        private int CutTypeField;
+        [System.Runtime.Serialization.DataMemberAttribute()] public int CutType { get { return this.CutTypeField; } set { this.CutTypeField = value; this.RaisePropertyChanged("CutType"); } }
         private int CutWidthField;
         [System.Runtime.Serialization.DataMemberAttribute()] public int CutWidth { get { return this.CutWidthField; } set { this.CutWidthField = value; this.RaisePropertyChanged("CutWidth"); } }
         private string FileStringField;

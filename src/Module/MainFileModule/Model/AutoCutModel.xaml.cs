@@ -3,6 +3,7 @@ using ZENNOBEX.Common;
 using ZENNOBEX.EOService;
 using EOEntity;
 using FaceppSDK;
+using MenuItem = System.Windows.Controls.MenuItem;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -119,7 +120,7 @@ namespace ZENNOBEX.Module.MainFileModule.Model
             var photo = (Image)checkPhoto.FindName("photo");
             var itemCanas = (Canvas)checkPhoto.FindName("ImageCanas");
             string ji = DesignerItem.Uid;
-            Photos ph = FindPhoto(ji);
+            EOService.Photos ph = FindPhoto(ji);
 
 
 
@@ -209,9 +210,9 @@ namespace ZENNOBEX.Module.MainFileModule.Model
         /// Matching ignores case and stops at the first hit. Returns null when no photo has the
         /// given ParamString.
         /// </summary>
-        private Photos FindPhoto(string param)
+        private EOService.Photos FindPhoto(string param)
         {
-            Photos ph = new Photos();
+            EOService.Photos ph = new EOService.Photos();
             bool find = false;
             foreach (var Photo in modelPhotos)
             {
@@ -250,7 +251,7 @@ namespace ZENNOBEX.Module.MainFileModule.Model
             Grid grid1 = (Grid)sender;
 
             string ji = grid1.Uid;
-            Photos ph = FindPhoto(ji);
+            EOService.Photos ph = FindPhoto(ji);
             int cutType = 0;
             if (ph != null)
                 cutType = ph.CutType;
@@ -476,7 +477,7 @@ namespace ZENNOBEX.Module.MainFileModule.Model
 
 
             string ji = DesignerItem.Uid;
-            Photos ph = FindPhoto(ji);
+            EOService.Photos ph = FindPhoto(ji);
 
             double scale = 0;
             if (photo.Source.Height >= 4000)
@@ -675,7 +676,7 @@ namespace ZENNOBEX.Module.MainFileModule.Model
 
 
             string ji = DesignerItem.Uid;
-            Photos ph = FindPhoto(ji);
+            EOService.Photos ph = FindPhoto(ji);
 
             double scale = 0;
             if (photo.Source.Height >= 4000)
@@ -733,7 +734,7 @@ namespace ZENNOBEX.Module.MainFileModule.Model
 
 
             string ji = DesignerItem.Uid;
-            Photos ph = FindPhoto(ji);
+            EOService.Photos ph = FindPhoto(ji);
             var photo = (Image)checkPhoto.FindName("photo");
             double scale = 0;
             if (photo.Source.Height >= 4000)
@@ -776,7 +777,7 @@ namespace ZENNOBEX.Module.MainFileModule.Model
                         // can tell it apart from the original. Its cut values start at zero with
                         // CutReset false, so it is not saved until it is cut. Image data and URL
                         // are taken from the original.
-                        Photos ph2 = new Photos();
+                        EOService.Photos ph2 = new EOService.Photos();
                         ph2.CutReset = false;
                         ph2.CutHeight = 0;
                         ph2.CutLeft = 0;
@@ -792,7 +793,7 @@ namespace ZENNOBEX.Module.MainFileModule.Model
                         find = true;
                         // OriginalPhotos is an array, so it is rebuilt with the copy added at the
                         // end and then assigned back.
-                        List<Photos> lsph = modelPhotos[ii].OriginalPhotos.ToList();
+                        List<EOService.Photos> lsph = modelPhotos[ii].OriginalPhotos.ToList();
                         lsph.Add(ph2);
                         modelPhotos[ii].OriginalPhotos = lsph.ToArray();
                         break;
@@ -891,7 +892,7 @@ namespace ZENNOBEX.Module.MainFileModule.Model
 
 
             string ji = DesignerItem.Uid;
-            Photos ph = FindPhoto(ji);
+            EOService.Photos ph = FindPhoto(ji);
             var photo = (Image)checkPhoto.FindName("photo");
             double scale = 0;
             if (photo.Source.Height >= 4000)

@@ -65,7 +65,7 @@ namespace ZENNOBEX.Module.MainFileModule.Model
         {
             Button b = (Button)sender;
             String guid = b.CommandParameter.ToString();
-            Photos p = Find(guid);
+            EOService.Photos p = Find(guid);
             if (p != null)
             {
                 MainShell mainshell = new MainShell("");
@@ -97,10 +97,10 @@ namespace ZENNOBEX.Module.MainFileModule.Model
         /// Returns the first photo whose ParamString matches the key case-insensitively, or null if
         /// none matches.
         /// </summary>
-        private Photos Find(string key)
+        private EOService.Photos Find(string key)
         {
-            Photos r = null;
-            foreach (Photos p in _head.OriginalPhotos)
+            EOService.Photos r = null;
+            foreach (EOService.Photos p in _head.OriginalPhotos)
             {
                 if (p.ParamString.ToUpper() == key.ToUpper())
                 {

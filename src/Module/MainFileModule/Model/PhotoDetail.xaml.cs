@@ -17,6 +17,7 @@ namespace ZENNOBEX.Module.MainFileModule.Model
     using System.Windows.Documents;
     using System.Windows.Media;
     using Color = ZENNOBEX.EOService.Color;
+    using Process = System.Diagnostics.Process;
 
     public partial class PhotoDetail : Page, IChangeLang
     {

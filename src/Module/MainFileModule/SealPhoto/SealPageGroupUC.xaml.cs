@@ -226,7 +226,7 @@ namespace ZENNOBEX.Module.MainFileModule.SealPhoto
                 }
                 else
                 {
-                    foreach (SealPhotoXml xmlitem in _style.SealPhotosXMLs)
+                    foreach (EOService.SealPhotoXml xmlitem in _style.SealPhotosXMLs)
                     {
                         // Pages whose model id is "UD", "M8" or starts with "B" are shown as
                         // single free photos; every other model id is rebuilt as a template page
@@ -1099,10 +1099,10 @@ namespace ZENNOBEX.Module.MainFileModule.SealPhoto
         public async void Test()
         {
 
-            SealPhotoXml[] Xmls = await App.Controller.Client.GetSealPhotoXmlAsync(_style.Id,_Language);
+            EOService.SealPhotoXml[] Xmls = await App.Controller.Client.GetSealPhotoXmlAsync(_style.Id,_Language);
             for (int i = 0; i < Xmls.Length; ++i)
             {
-                SealPhotoXml xmlitem = Xmls[i];
+                EOService.SealPhotoXml xmlitem = Xmls[i];
                 SealPageUC page = new SealPageUC(xmlitem.Modelid, _Language);
                 page.SetD38Content();
                 page.SetStyle(_style);
