@@ -1,9 +1,12 @@
 // Stand-in for MahApps.Metro's MetroWindow, WindowCommands and Flyout (MahApps.Metro is not served
 // by any package registry here): a Window that shows its WindowCommands in a bar beside its title
-// and lays its Flyouts over its content.
+// and lays its Flyouts over its content. A Flyout draws its Background (the window colour unless set),
+// shows its Header in a row with a close button that sets IsOpen to false, and gives its content the
+// rest of its height.
 using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
 using System.Windows.Markup;
 
 [assembly: XmlnsDefinition("http://metro.mahapps.com/winfx/xaml/controls", "MahApps.Metro.Controls")]
@@ -79,6 +82,34 @@ namespace MahApps.Metro.Controls
 
         public static readonly DependencyProperty PositionProperty = DependencyProperty.Register("Position", typeof(Position), typeof(Flyout),
             new PropertyMetadata(Position.Left, (d, e) => ((Flyout)d).Update()));
+
+        static Flyout()
+        {
+            BackgroundProperty.OverrideMetadata(typeof(Flyout), new FrameworkPropertyMetadata(SystemColors.WindowBrush));
+            var border = new FrameworkElementFactory(typeof(Border));
+            border.SetValue(Border.BackgroundProperty, new TemplateBindingExtension(BackgroundProperty));
+            border.SetValue(Border.BorderBrushProperty, new TemplateBindingExtension(BorderBrushProperty));
+            border.SetValue(Border.BorderThicknessProperty, new TemplateBindingExtension(BorderThicknessProperty));
+            var dock = new FrameworkElementFactory(typeof(DockPanel));
+            var headerRow = new FrameworkElementFactory(typeof(DockPanel));
+            headerRow.SetValue(DockPanel.DockProperty, Dock.Top);
+            var close = new FrameworkElementFactory(typeof(Button));
+            close.SetValue(DockPanel.DockProperty, Dock.Right);
+            close.SetValue(ContentProperty, "\u00D7");
+            close.SetValue(MarginProperty, new Thickness(4));
+            close.SetValue(PaddingProperty, new Thickness(8, 0, 8, 0));
+            close.AddHandler(ButtonBase.ClickEvent, new RoutedEventHandler((s, e) => ((Flyout)((FrameworkElement)s).TemplatedParent).IsOpen = false));
+            var header = new FrameworkElementFactory(typeof(ContentPresenter));
+            header.SetValue(ContentPresenter.ContentSourceProperty, "Header");
+            header.SetValue(MarginProperty, new Thickness(8, 4, 8, 4));
+            header.SetValue(VerticalAlignmentProperty, VerticalAlignment.Center);
+            headerRow.AppendChild(close);
+            headerRow.AppendChild(header);
+            dock.AppendChild(headerRow);
+            dock.AppendChild(new FrameworkElementFactory(typeof(ContentPresenter)));
+            border.AppendChild(dock);
+            TemplateProperty.OverrideMetadata(typeof(Flyout), new FrameworkPropertyMetadata(new ControlTemplate(typeof(Flyout)) { VisualTree = border }));
+        }
 
         public Flyout()
         {
