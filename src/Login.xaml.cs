@@ -187,6 +187,12 @@ namespace ZENNOBEX
                 if (App.Controller.MarketID == "CNWH")
                 {
                     CurrentUser = checklogin(_user, password, 1);
+                    if (!CurrentUser.IsLogin)
+                    {
+                        string _message = (string)Application.Current.FindResource("Warnings_Login2");
+                        MessageBox.Show(_message);
+                        return;
+                    }
                 }
                 else
                 {
@@ -206,6 +212,7 @@ namespace ZENNOBEX
                         catch (Exception ex)
                         {
                             MessageBox.Show(ex.Message);
+                            return;
                         }
 
                     }
@@ -224,6 +231,7 @@ namespace ZENNOBEX
                         catch (Exception ex)
                         {
                             MessageBox.Show(ex.Message);
+                            return;
                         }
                     }
                 }

@@ -69,8 +69,8 @@ namespace ZENNOBEX.UControl
             // throws, SetStopProcessing is never reached.
             _window.SetStartProcessing();
 
-            this.txtBegin.Text = _beginTime.ToString("yyyy-MM-dd hh:mm");
-            this.txtEnd.Text = _endTime.ToString("yyyy-MM-dd hh:mm");
+            this.txtBegin.Text = _beginTime.ToString("yyyy-MM-dd HH:mm");
+            this.txtEnd.Text = _endTime.ToString("yyyy-MM-dd HH:mm");
             // An end time on 1980-01-01 is treated as "no end". The end field and its title are
             // hidden, so only the begin time shows.
             if (this.txtEnd.Text.Contains("1980-01-01"))

@@ -4,6 +4,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.ServiceModel;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Xunit;
 using ZENNOBEX.EOService;
@@ -13,7 +14,7 @@ namespace ZENNOBEX.Tests
     public class EOServiceClientTests
     {
         [Fact]
-        public async Task LoginRoundTripReadsTheUser()
+        public async Task LoginAsyncSendsTheLoginActionWithTheUser()
         {
             var tcp = new TcpListener(IPAddress.Loopback, 0);
             tcp.Start();
@@ -23,19 +24,18 @@ namespace ZENNOBEX.Tests
             var listener = new HttpListener();
             listener.Prefixes.Add(url);
             listener.Start();
-            string requestBody = null;
+            string requestBody = null, action = null;
             var server = Task.Run(() =>
             {
                 var ctx = listener.GetContext();
                 using (var r = new StreamReader(ctx.Request.InputStream)) requestBody = r.ReadToEnd();
-                bool actionOk = ctx.Request.Headers["SOAPAction"] == "\"http://tempuri.org/IEOService/login\"";
-                string reply = "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body>" +
-                    "<loginResponse xmlns=\"http://tempuri.org/\"><loginResult xmlns:a=\"http://schemas.datacontract.org/2004/07/EOEntity\">" +
-                    "<a:IsLogin>true</a:IsLogin><a:Loginmessage>welcome</a:Loginmessage><a:Name>amy</a:Name>" +
-                    "<a:Role xmlns:b=\"http://schemas.microsoft.com/2003/10/Serialization/Arrays\"><b:string>ADMIN</b:string></a:Role>" +
-                    "</loginResult></loginResponse></s:Body></s:Envelope>";
-                byte[] bytes = Encoding.UTF8.GetBytes(actionOk ? reply : "wrong action");
-                ctx.Response.StatusCode = actionOk ? 200 : 400;
+                action = ctx.Request.Headers["SOAPAction"];
+                // The reply's wrappers follow the request's ("login"; Mono, which has no Task
+                // operations, names it after the method, "loginAsync", and never completes the Task).
+                string op = Regex.Match(requestBody, "<s:Body><(\\w+)").Groups[1].Value;
+                byte[] bytes = Encoding.UTF8.GetBytes("<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body>" +
+                    "<" + op + "Response xmlns=\"http://tempuri.org/\"><" + op + "Result xmlns:a=\"http://schemas.datacontract.org/2004/07/EOEntity\">" +
+                    "<a:IsLogin>true</a:IsLogin><a:Name>amy</a:Name></" + op + "Result></" + op + "Response></s:Body></s:Envelope>");
                 ctx.Response.ContentType = "text/xml; charset=utf-8";
                 ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
                 ctx.Response.Close();
@@ -43,13 +43,10 @@ namespace ZENNOBEX.Tests
             try
             {
                 var client = new EOServiceClient(new BasicHttpBinding(), new EndpointAddress(url));
-                User user = client.login("GIO\\amy", "secret", Guid.Empty);
-                Assert.True(user.IsLogin);
-                Assert.Equal("amy", user.Name);
-                Assert.Equal("welcome", user.Loginmessage);
-                Assert.Equal(new[] { "ADMIN" }, user.Role);
+                var login = client.loginAsync("GIO\\amy", "secret", Guid.Empty);
                 await server;
-                Assert.Contains("<username>GIO\\amy</username>", requestBody);
+                Assert.Equal("\"http://tempuri.org/IEOService/login\"", action);
+                Assert.Contains("<username>GIO\\amy</username><pwd>secret</pwd>", requestBody);
             }
             finally
             {

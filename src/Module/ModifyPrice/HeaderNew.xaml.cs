@@ -254,7 +254,6 @@ namespace ZENNOBEX.Module.ModifyPrice
                             case "113": this.priceLevel.SelectedItem = "(113)京东"; break;
                             case "165": this.priceLevel.SelectedItem = "(165)淘宝C2C"; break;
                             case "173": this.priceLevel.SelectedItem = "(173)淘宝BSX"; break;
-                            // mended: the label was the display text "(179)京东BSX" and selected "官网", so level 179 was never reselected
                             case "179": this.priceLevel.SelectedItem = "(179)京东BSX"; break;
                             case "178": this.priceLevel.SelectedItem = "(178)LAZADA"; break;
                             case "208": this.priceLevel.SelectedItem = "(208)天猫Outlets店"; break;

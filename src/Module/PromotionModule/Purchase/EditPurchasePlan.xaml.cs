@@ -491,12 +491,12 @@ namespace ZENNOBEX.Module.PromotionModule.Purchase {
             var SureStop = (string)App.Current.FindResource("Purphase_SureStop");
             var SureStart = (string)App.Current.FindResource("Purphase_SureStart");
             Button btn = (Button)sender;
-            var activeChange = await App.Controller.Client.PurchasePlanActiveAsync(App.Controller.UserToken, plan.Id, App.Controller.MarketID);
             isedit = true;
             if (plan.StatusID == 1)
             {             
                 if (MessageBox.Show(SureStop, Confirm1_Title, MessageBoxButton.OKCancel, MessageBoxImage.Exclamation) == MessageBoxResult.OK)
                 {
+                    var activeChange = await App.Controller.Client.PurchasePlanActiveAsync(App.Controller.UserToken, plan.Id, App.Controller.MarketID);
                     var sta = (string)App.Current.FindResource("Purphase_Start");
                     btn.Content = sta;
                     // The status is flipped locally only, mirroring the server's 1 ↔ 2 toggle;
@@ -545,6 +545,7 @@ namespace ZENNOBEX.Module.PromotionModule.Purchase {
            {
                 if (MessageBox.Show(SureStart, Confirm1_Title, MessageBoxButton.OKCancel, MessageBoxImage.Exclamation) == MessageBoxResult.OK)
                 {
+                    var activeChange = await App.Controller.Client.PurchasePlanActiveAsync(App.Controller.UserToken, plan.Id, App.Controller.MarketID);
                     var sta = (string)App.Current.FindResource("Purphase_Stop");
                     btn.Content = sta;
                     plan.Statue = enable;
