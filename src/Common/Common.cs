@@ -1,14 +1,11 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Data;
 using System.Data.OleDb;
-using System.Data.SqlClient;
 using System.IO;
 using System.Windows;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
-using Tiger.Common;
 
 namespace ZENNOBEX.Common
 {
@@ -110,9 +107,7 @@ namespace ZENNOBEX.Common
         //水印文件 size 0:底部 1:主水印
         public static string getDomainWater(string styleID, int size)
         {
-            SqlParameter[] parms = { new SqlParameter("@configName", "domain"), new SqlParameter("@styleID", styleID), new SqlParameter("@size", size) };
-            DataSet ds = DBClient.GetDBData("Zennobex_Get_WaterMarkFile", parms, ConfigurationManager.AppSettings["DataAccessTiger132"]);
-            return ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0 ? ds.Tables[0].Rows[0]["picpath"].ToString() : string.Empty;
+            return SealPhotoMerge.waterMarkFile(styleID, size);
         }
 
         //productphoto 图片对应 photosource 原图

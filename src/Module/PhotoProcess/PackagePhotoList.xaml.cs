@@ -53,8 +53,8 @@ namespace ZENNOBEX.Module.PhotoProcess
         }
         /// <summary>
         /// Works folder by folder: shows the folder's images, sends each one, deletes the local
-        /// file and drops it from the view. Only the folders in _curPackageFolders are sent, so
-        /// only the last group read by Bind.
+        /// file and drops it from the view. The folders in _curPackageFolders are sent, those of
+        /// every group read by Bind.
         /// </summary>
         private async void btnConfirm_Click(object sender, RoutedEventArgs e)
         {
@@ -127,8 +127,8 @@ namespace ZENNOBEX.Module.PhotoProcess
             await ReBindDetailAsync();
         }
         /// <summary>
-        /// async void with no await, so all of this runs on the UI thread. Each group overwrites
-        /// the bound folder and detail sources, so only the last group stays on screen.
+        /// async void with no await, so all of this runs on the UI thread. Each group adds its
+        /// folders to the lists, so every group stays on screen.
         /// </summary>
         public async void Bind()
         {
@@ -136,12 +136,11 @@ namespace ZENNOBEX.Module.PhotoProcess
 
             _jobPath = XmlConverter.GetXmlValue(AppController.ConfPath, "PackagePath");
             string[] groups = Directory.GetDirectories(_jobPath, "0000????");
+            List<ProcessPhotoFolder> photoFolders = new List<ProcessPhotoFolder>();
+            List<ProcessPhotoFolder> showFolders = new List<ProcessPhotoFolder>();
             foreach (string group in groups)
             {
                 string[] packages = Directory.GetDirectories(group, "GIOCN*");
-
-                List<ProcessPhotoFolder> photoFolders = new List<ProcessPhotoFolder>();
-                List<ProcessPhotoFolder> showFolders = new List<ProcessPhotoFolder>();
 
                 foreach (string package in packages)
                 {

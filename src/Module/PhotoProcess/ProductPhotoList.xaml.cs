@@ -48,12 +48,13 @@ namespace ZENNOBEX.Module.PhotoProcess
         }
 
         /// <summary>
-        /// Runs on the UI thread. Folders are added to _CurPhotoFolders and _showPhotoFolders
-        /// without clearing them first, so calling this again after confirm keeps earlier entries
-        /// and adds them again.
+        /// Runs on the UI thread. _CurPhotoFolders and _showPhotoFolders are emptied first, so
+        /// calling this again after confirm lists only the folders now on disk.
         /// </summary>
         public void Bind()
         {
+            _CurPhotoFolders.Clear();
+            _showPhotoFolders.Clear();
             _mainShell.progressIndicator.Visibility = Visibility.Visible;
 
             _jobPath = XmlConverter.GetXmlValue(AppController.ConfPath, "PhotoJobPath");
@@ -389,8 +390,7 @@ namespace ZENNOBEX.Module.PhotoProcess
                     await ReBindAsync();
                 }
             }
-            // Reloads from disk. The lists are not cleared, so earlier entries appear again
-            // alongside the new scan.
+            // Reloads from disk. Bind empties the lists first, so only the new scan is shown.
             Bind();
             MessageBox.Show("Done");
         }
