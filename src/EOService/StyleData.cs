@@ -501,6 +501,10 @@ namespace ZENNOBEX.EOService {
         protected void RaisePropertyChanged(string propertyName) { System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged; if ((propertyChanged != null)) { propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName)); } }
         private StyleActiveDetail[] ActiveDetailsField;
         [System.Runtime.Serialization.DataMemberAttribute()] public StyleActiveDetail[] ActiveDetails { get { return this.ActiveDetailsField; } set { this.ActiveDetailsField = value; this.RaisePropertyChanged("ActiveDetails"); } }
+        private string marketIDField;
+        [System.Runtime.Serialization.DataMemberAttribute()] public string marketID { get { return this.marketIDField; } set { this.marketIDField = value; this.RaisePropertyChanged("marketID"); } }
+        private string operatorNameField;
+        [System.Runtime.Serialization.DataMemberAttribute()] public string operatorName { get { return this.operatorNameField; } set { this.operatorNameField = value; this.RaisePropertyChanged("operatorName"); } }
     }
     
     [System.Runtime.Serialization.DataContractAttribute(Name="StyleActiveDetail", Namespace="http://schemas.datacontract.org/2004/07/EOEntity")]
@@ -510,6 +514,22 @@ namespace ZENNOBEX.EOService {
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData { get { return this.extensionDataField; } set { this.extensionDataField = value; } }
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         protected void RaisePropertyChanged(string propertyName) { System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged; if ((propertyChanged != null)) { propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName)); } }
+        private string marketIDField;
+        [System.Runtime.Serialization.DataMemberAttribute()] public string marketID { get { return this.marketIDField; } set { this.marketIDField = value; this.RaisePropertyChanged("marketID"); } }
+        private int channelField;
+        [System.Runtime.Serialization.DataMemberAttribute()] public int channel { get { return this.channelField; } set { this.channelField = value; this.RaisePropertyChanged("channel"); } }
+        private string orderIDField;
+        [System.Runtime.Serialization.DataMemberAttribute()] public string orderID { get { return this.orderIDField; } set { this.orderIDField = value; this.RaisePropertyChanged("orderID"); } }
+        private string stylecolorField;
+        [System.Runtime.Serialization.DataMemberAttribute()] public string stylecolor { get { return this.stylecolorField; } set { this.stylecolorField = value; this.RaisePropertyChanged("stylecolor"); } }
+        private System.DateTime warmupDateField;
+        [System.Runtime.Serialization.DataMemberAttribute()] public System.DateTime warmupDate { get { return this.warmupDateField; } set { this.warmupDateField = value; this.RaisePropertyChanged("warmupDate"); } }
+        private System.DateTime onsaleDateField;
+        [System.Runtime.Serialization.DataMemberAttribute()] public System.DateTime onsaleDate { get { return this.onsaleDateField; } set { this.onsaleDateField = value; this.RaisePropertyChanged("onsaleDate"); } }
+        private System.DateTime otherDateField;
+        [System.Runtime.Serialization.DataMemberAttribute()] public System.DateTime otherDate { get { return this.otherDateField; } set { this.otherDateField = value; this.RaisePropertyChanged("otherDate"); } }
+        private string cancelField;
+        [System.Runtime.Serialization.DataMemberAttribute()] public string cancel { get { return this.cancelField; } set { this.cancelField = value; this.RaisePropertyChanged("cancel"); } }
     }
     
     [System.Runtime.Serialization.DataContractAttribute(Name="HtmlKey", Namespace="http://schemas.datacontract.org/2004/07/EOEntity")]

@@ -51,6 +51,10 @@ namespace ZENNOBEX.Module.CategoryModule
             await App.Controller.Client.SavePropertyOptionNewAsync(sp.Prop, so.OpOptn, choicelist.ToArray());
             //原属性值的列表去掉此行，由原页面保存
             calist.Remove(categoryPro);
+            PropertysWithOptions page = (PropertysWithOptions)mainShell.mainFrame.Content;
+            page.itemchoice.ItemsSource = null;
+            page.itemchoice.ItemsSource = calist;
+            page.Number.Content = calist.Count;
             mainShell.SetStopProcessing();
             mainShell.HideRightPannel();
         }

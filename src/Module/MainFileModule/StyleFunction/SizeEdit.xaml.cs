@@ -1491,17 +1491,14 @@ namespace ZENNOBEX.Module.MainFileModule.StyleFunction
             }
             else
             {
-                // A single SizeSpecific instance is added to every row, so the rows share the new
-                // column. Editing its name or value in one row shows in all of them until the rows
-                // are rebuilt.
-                SizeSpecific ss = new SizeSpecific();
-                ss.IsOld = false;
-                ss.Key = "";
-                ss.Name = "";
-                ss.Value = 0;
-
                 foreach (CustomSize cs in _styl.CustomSizeChat)
                 {
+                    SizeSpecific ss = new SizeSpecific();
+                    ss.IsOld = false;
+                    ss.Key = "";
+                    ss.Name = "";
+                    ss.Value = 0;
+
                     List<SizeSpecific> list = cs.Detail.ToList();
 
                     list.Add(ss);
