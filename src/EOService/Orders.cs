@@ -334,6 +334,8 @@ namespace ZENNOBEX.EOService {
         protected void RaisePropertyChanged(string propertyName) { System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged; if ((propertyChanged != null)) { propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName)); } }
         private string ContentField;
         [System.Runtime.Serialization.DataMemberAttribute()] public string Content { get { return this.ContentField; } set { this.ContentField = value; this.RaisePropertyChanged("Content"); } }
+        private System.DateTime CreatetimeField;
+        [System.Runtime.Serialization.DataMemberAttribute()] public System.DateTime Createtime { get { return this.CreatetimeField; } set { this.CreatetimeField = value; this.RaisePropertyChanged("Createtime"); } }
         private string SendersField;
         [System.Runtime.Serialization.DataMemberAttribute()] public string Senders { get { return this.SendersField; } set { this.SendersField = value; this.RaisePropertyChanged("Senders"); } }
     }
@@ -429,6 +431,8 @@ namespace ZENNOBEX.EOService {
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData { get { return this.extensionDataField; } set { this.extensionDataField = value; } }
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         protected void RaisePropertyChanged(string propertyName) { System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged; if ((propertyChanged != null)) { propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName)); } }
+        private string DescriptionField;
+        [System.Runtime.Serialization.DataMemberAttribute()] public string Description { get { return this.DescriptionField; } set { this.DescriptionField = value; this.RaisePropertyChanged("Description"); } }
         private string SkuIDField;
         [System.Runtime.Serialization.DataMemberAttribute()] public string SkuID { get { return this.SkuIDField; } set { this.SkuIDField = value; this.RaisePropertyChanged("SkuID"); } }
     }

@@ -19,6 +19,8 @@ namespace ZENNOBEX.EOService {
         [System.Runtime.Serialization.DataMemberAttribute()] public string FullID { get { return this.FullIDField; } set { this.FullIDField = value; this.RaisePropertyChanged("FullID"); } }
         private string IdField;
         [System.Runtime.Serialization.DataMemberAttribute()] public string Id { get { return this.IdField; } set { this.IdField = value; this.RaisePropertyChanged("Id"); } }
+        private ImageFile[] ImagesField;
+        [System.Runtime.Serialization.DataMemberAttribute()] public ImageFile[] Images { get { return this.ImagesField; } set { this.ImagesField = value; this.RaisePropertyChanged("Images"); } }
         private string LongnameField;
         [System.Runtime.Serialization.DataMemberAttribute()] public string Longname { get { return this.LongnameField; } set { this.LongnameField = value; this.RaisePropertyChanged("Longname"); } }
         private ImageFile[] MallPhotosField;

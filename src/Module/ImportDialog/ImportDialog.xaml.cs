@@ -1005,7 +1005,7 @@ namespace ZENNOBEX.Module.ImportDialog
                                         // speaker:content", which is the shape getJDStatement
                                         // expects, with the time at the start and the speaker at
                                         // index 20.
-                                        custworks.Add(str + splitDialogistString + time + " " + operator1 + ":" + sku1);
+                                        custworks.Add(str + splitDialogistString + time + " " + operator1 + ":" + content);
                                         isContainKey = false;
                                         break;
                                     }

@@ -386,22 +386,22 @@ namespace ZENNOBEX.Module.RefundModule
             int i=0;
             DataSet provincesds = App.Controller.Client.GetProvince(countryId, App.Controller.UserToken);
             List<ComboBoxList> provinceList = new List<ComboBoxList>();
-            // Maps each province ID to its 1-based position in the returned rows.
+            // Maps each province ID in the returned rows to itself.
             _Provincetable = new Hashtable();
             foreach (DataRow dr in provincesds.Tables[0].Rows)
             {
                 i = i+1;
                 areaID = Convert.ToInt32(dr["pvprov"]);
                 areaName = dr["pvnnam"].ToString();
-                _Provincetable.Add(areaID, i);
+                _Provincetable.Add(areaID, areaID);
                 provinceList.Add(new ComboBoxList(areaID, areaName));
             }
             cmb.ItemsSource = provinceList;
             cmb.DisplayMemberPath = "Name";
             cmb.SelectedValuePath = "ID";
 
-            // The combo is given the row position, not the province ID, and the same position is
-            // later passed to GetCityS. A province missing from the table converts from null to 0.
+            // The combo is given the province ID, and the same ID is later passed to GetCityS. A
+            // province missing from the table converts from null to 0.
             int SetindexID = Convert.ToInt32(_Provincetable[_receiver.ProvinceID]);
             _provinceSelectedIdx = SetindexID;
             cmb.SelectedValue = SetindexID;
@@ -417,7 +417,7 @@ namespace ZENNOBEX.Module.RefundModule
 
         }
         /// <summary>
-        /// Loads the cities for the province position chosen in cmbProvince_Loaded, so it relies on
+        /// Loads the cities for the province chosen in cmbProvince_Loaded, so it relies on
         /// that handler having run first.
         /// </summary>
         private void cmbCity_Loaded(object sender, RoutedEventArgs e)

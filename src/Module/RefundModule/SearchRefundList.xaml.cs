@@ -52,7 +52,7 @@ namespace ZENNOBEX.Module.RefundModule
         /// <summary>
         /// Mode 0 has no action here.
         /// </summary>
-        private void btnOrder_Click(object sender, RoutedEventArgs e)
+        private async void btnOrder_Click(object sender, RoutedEventArgs e)
         {
 
             String order = (String)((Button)sender).CommandParameter;
@@ -62,10 +62,20 @@ namespace ZENNOBEX.Module.RefundModule
             }
             else if (_handel == 1)
             {
-                // Both branches only show a message; no reject call is made from this list.
                 if (MessageBox.Show("是否确定对该订单进行拒收？", "确定信息",MessageBoxButton.OKCancel)==MessageBoxResult.OK)
                 {                    
-                    MessageBox.Show("拒收成功");
+                    try
+                    {
+                        ZENNOBEX.RefundPOS.ReturnStat returnStat = await App.Controller.RefundPos.RejectOrderAsync(App.Controller.MarketID, order, App.Controller.UserName, App.Controller.PosID);
+                        if (!returnStat.result)
+                            MessageBox.Show(returnStat.errmsg);
+                        else
+                            MessageBox.Show("拒收成功");
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show("拒收失败!" + ex.ToString());
+                    }
                 }
                 else
                 {

@@ -29,7 +29,7 @@ namespace ZENNOBEX.Module.WebChat
             //上线
             await App.Controller.Client.WebChat_Save_OnseatAsync(App.Controller.OperatorID, "Y", App.Controller.MacAddress, App.Controller.UserToken);
             // SignalR 回调不在 UI 线程上，先转到 Dispatcher
-            App.Controller.CreateChatSignalR(md => this.Dispatcher.Invoke(new Action<MessageModel>(Receive), md));
+            App.Controller.CreateChatSignalR(md => this.Dispatcher.BeginInvoke(new Action<MessageModel>(Receive), md));
             BindReceives();
         }
 

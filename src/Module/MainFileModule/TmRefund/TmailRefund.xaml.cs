@@ -132,7 +132,7 @@ namespace ZENNOBEX.Module.MainFileModule.TmRefund
             string tagname = s.Tag.ToString();
 
             PopupWindow p = new PopupWindow();
-            TmRefundEdit sou = new TmRefundEdit(tagname, titling, nick, oldskun.Text, newskun.Text, newremark.Text, oldremark.Text, p);
+            TmRefundEdit sou = new TmRefundEdit((ZENNOBEX.EOService.TmRefund)bt.DataContext, p);
             // The list reloads only when the editor reports success; a cancelled or failed edit
             // leaves the list as it is.
             p.Closing += (ss, ee) =>
