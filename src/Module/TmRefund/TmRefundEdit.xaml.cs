@@ -43,7 +43,7 @@ namespace ZENNOBEX.Module.TmRefund
 
 
         /// <summary>
-        /// Edits an existing request line from the detail page. Only this constructor sets
+        /// Edits an existing request line from the list or the detail page. Only this constructor sets
         /// tmrefund, which btnEdit_Click needs in order to save.
         /// </summary>
         public TmRefundEdit(ZENNOBEX.EOService.TmRefund tmrefund, ZENNOBEX.UControl.PopupWindow pop)
