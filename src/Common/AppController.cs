@@ -278,10 +278,13 @@ namespace ZENNOBEX.Common
                         }
                     }
 
-                    // A cached client that has been closed, or is closing, is reopened before
-                    // being handed out. A faulted client is not reopened and is returned as it is.
-                    if (_client.State == CommunicationState.Closed || _client.State == CommunicationState.Closing)
-                        _client.Open();
+                    // A cached client that has been closed, is closing, or has faulted is
+                    // replaced with a new one before being handed out.
+                    if (_client.State == CommunicationState.Closed || _client.State == CommunicationState.Closing || _client.State == CommunicationState.Faulted)
+                    {
+                        _client.Abort();
+                        _client = new ZENNOBEX.EOService.EOServiceClient();
+                    }
 
                     return _client;
                 }
@@ -295,6 +298,14 @@ namespace ZENNOBEX.Common
         {
             get
             {
+                // A cached client that has been closed, is closing, or has faulted is dropped
+                // and built again below.
+                if (_appClient != null && (_appClient.State == CommunicationState.Closed || _appClient.State == CommunicationState.Closing || _appClient.State == CommunicationState.Faulted))
+                {
+                    _appClient.Abort();
+                    _appClient = null;
+                }
+
                 if (_appClient == null)
                 {
                     // Only TH and MY use a market-suffixed endpoint name; all other markets share
@@ -305,9 +316,6 @@ namespace ZENNOBEX.Common
                         _appClient = new ZENNOBEX.AppSite.AppsFuncClient("SOAPEndPoint");
 
                 }
-
-                if (_appClient.State == CommunicationState.Closed || _appClient.State == CommunicationState.Closing)
-                    _appClient.Open();
 
                 return _appClient;
             }
@@ -691,6 +699,14 @@ namespace ZENNOBEX.Common
         private ZENNOBEX.VerifyService.VerifyServiceClient _vsClient = null;
         public ZENNOBEX.VerifyService.VerifyServiceClient GetVSSvc()
         {
+            // A cached client that has been closed, is closing, or has faulted is dropped and
+            // built again below.
+            if (_vsClient != null && (_vsClient.State == CommunicationState.Closed || _vsClient.State == CommunicationState.Closing || _vsClient.State == CommunicationState.Faulted))
+            {
+                _vsClient.Abort();
+                _vsClient = null;
+            }
+
             if (_vsClient == null)
             {
                 // EOVerifySvc_OS is read for every market, so a missing key throws even for CN.
@@ -711,8 +727,6 @@ namespace ZENNOBEX.Common
                 }
             }
 
-            if (_vsClient.State == CommunicationState.Closed || _vsClient.State == CommunicationState.Closing)
-                _vsClient.Open();
             return _vsClient;
 
         }
