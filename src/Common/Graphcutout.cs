@@ -262,6 +262,7 @@ namespace ZENNOBEX.Common
             img.Save(System.Environment.CurrentDirectory + "\\temp2.jpg");
             string imgUrl = System.Environment.CurrentDirectory + "\\temp2.jpg";
             bl.BeginInit();
+            bl.CacheOption = System.Windows.Media.Imaging.BitmapCacheOption.OnLoad;
             bl.UriSource = new Uri(imgUrl);
             bl.DecodePixelHeight = img.Height;
             bl.DecodePixelWidth = img.Width;
