@@ -22,8 +22,10 @@ namespace ZENNOBEX.Common
         {
             MemoryStream stream = new MemoryStream(bytes);
             Bitmap bmp = new Bitmap(stream);
+            Bitmap copy = new Bitmap(bmp);
+            bmp.Dispose();
             stream.Close();
-            return bmp;
+            return copy;
         }
 
         public static byte[] BitmapImageToBtyes(BitmapImage bmp)
@@ -95,11 +97,13 @@ namespace ZENNOBEX.Common
                 // throwing.
                 req.Timeout = 600;
                 req.KeepAlive = true;
-                WebResponse rep = req.GetResponse();
-                Image img = Image.FromStream(rep.GetResponseStream());
-                Bitmap bitmap = (Bitmap)img;
+                using (WebResponse rep = req.GetResponse())
+                {
+                    Image img = Image.FromStream(rep.GetResponseStream());
+                    Bitmap bitmap = (Bitmap)img;
 
-                return BitmapToBitmapImage(bitmap);
+                    return BitmapToBitmapImage(bitmap);
+                }
             }
             catch
             {
