@@ -83,6 +83,8 @@ namespace ZENNOBEX.Common
             {
                 Left = Canvas.GetLeft(designerItem);
                 Top = Canvas.GetTop(designerItem);
+                if (double.IsNaN(Left)) Left = 0;
+                if (double.IsNaN(Top)) Top = 0;
                 double MovedLeft;
                 double MovedTop;
 
