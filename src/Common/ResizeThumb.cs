@@ -335,8 +335,8 @@ namespace ZENNOBEX.Common
                 }
                 else if (Ishalf == 9)
                 {
-                    // Same logic as mode 1, with a limit of 550. The Bottom case clamps against a
-                    // right edge of 550, while the Right case here checks 500.
+                    // Same logic as mode 1, with a limit of 550. The Bottom and Right cases clamp
+                    // against a right edge of 550.
                     designer.MaxWidth = 550;
                     designer.MaxHeight = 550;
                     switch (VerticalAlignment)
@@ -466,7 +466,7 @@ namespace ZENNOBEX.Common
                             break;
 
                         case HorizontalAlignment.Right: //拖右下角
-                            if (Canvas.GetTop(designer) + designer.Height < 750 && Canvas.GetLeft(designer) + designer.Width < 500)
+                            if (Canvas.GetTop(designer) + designer.Height < 750 && Canvas.GetLeft(designer) + designer.Width < 550)
                             {
                                 deltaHorizontal = Math.Min(-e.HorizontalChange, designer.ActualWidth - designer.MinWidth);
                             }
@@ -479,9 +479,9 @@ namespace ZENNOBEX.Common
                                 deltaHorizontal = 0;
                             }
                             deltaVertical = deltaHorizontal;
-                            if (Canvas.GetLeft(designer) + designer.Width + deltaHorizontal >= 500)
+                            if (Canvas.GetLeft(designer) + designer.Width + deltaHorizontal >= 550)
                             {
-                                Canvas.SetRight(designer, 500);
+                                Canvas.SetRight(designer, 550);
                             }
                             else
                             {
@@ -491,7 +491,7 @@ namespace ZENNOBEX.Common
                             {
                                 Canvas.SetBottom(designer, 750);
                             }
-                            else if (Canvas.GetLeft(designer) + designer.Width < 500)
+                            else if (Canvas.GetLeft(designer) + designer.Width < 550)
                             {
                                 Canvas.SetBottom(designer, Canvas.GetTop(designer) + designer.Height + deltaVertical);
                             }
