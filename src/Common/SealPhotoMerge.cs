@@ -98,7 +98,7 @@ namespace ZENNOBEX.Common
                         {
                             str = str.Replace("//photoserver.example/productphoto/", "//photoserver.example/photosource/");
                             FileInfo part = new FileInfo(str);
-                            imgMerge.Path = part.DirectoryName + part.Name.Substring(0, 7) + ".JPG";
+                            imgMerge.Path = part.DirectoryName + "\\" + part.Name.Substring(0, 7) + ".JPG";
                         }
                         else
                         {
@@ -567,7 +567,7 @@ namespace ZENNOBEX.Common
                             url = url.Replace("//photoserver.example/productphoto/", "//photoserver.example/photosource/");
                             FileInfo source = new FileInfo(url);
                             // Uses the seven-character name cut, as ImageMerge does.
-                            itemMerge.Path = source.DirectoryName + source.Name.Substring(0, 7) + ".JPG";
+                            itemMerge.Path = source.DirectoryName + "\\" + source.Name.Substring(0, 7) + ".JPG";
                         }
                         else
                         {
