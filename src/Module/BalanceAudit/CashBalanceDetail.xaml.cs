@@ -145,10 +145,12 @@ namespace ZENNOBEX.Module.BalanceAudit
         /// <summary>
         /// Both buttons are disabled before the confirmation dialog, so a second click cannot send
         /// a second audit while one is pending. They are re-enabled only when the service reports
-        /// failure; choosing Cancel leaves them disabled.
+        /// failure; choosing Cancel restores their previous state.
         /// </summary>
         private void btnConfirm_Click(object sender, RoutedEventArgs e)
         {
+            bool confirmWasEnabled = btnConfirm.IsEnabled;
+            bool rejectWasEnabled = btnReject.IsEnabled;
             btnConfirm.IsEnabled = false;
             btnReject.IsEnabled = false;
             if (MessageBox.Show("是否确定同意生效？", "确定信息", MessageBoxButton.OKCancel, MessageBoxImage.Warning) == MessageBoxResult.OK)
@@ -180,7 +182,8 @@ namespace ZENNOBEX.Module.BalanceAudit
             }
             else
             {
-
+                btnConfirm.IsEnabled = confirmWasEnabled;
+                btnReject.IsEnabled = rejectWasEnabled;
             }
         }
 
@@ -190,6 +193,8 @@ namespace ZENNOBEX.Module.BalanceAudit
         /// </summary>
         private void btnReject_Click(object sender, RoutedEventArgs e)
         {
+            bool confirmWasEnabled = btnConfirm.IsEnabled;
+            bool rejectWasEnabled = btnReject.IsEnabled;
             btnConfirm.IsEnabled = false;
             btnReject.IsEnabled = false;
             if (MessageBox.Show("是否确定拒绝生效？", "确定信息", MessageBoxButton.OKCancel, MessageBoxImage.Warning) == MessageBoxResult.OK)
@@ -217,7 +222,8 @@ namespace ZENNOBEX.Module.BalanceAudit
             }
             else
             {
-
+                btnConfirm.IsEnabled = confirmWasEnabled;
+                btnReject.IsEnabled = rejectWasEnabled;
             }
         }
 
