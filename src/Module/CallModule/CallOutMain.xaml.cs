@@ -234,13 +234,15 @@ namespace ZENNOBEX.Module.CallModule
                 // handlers run mid-loop.
                 DispatcherHelper.DoEvents();
             }
-            // A keyword passed to the constructor is searched again on every run of this method,
-            // not just the first. setLoginName then replaces the box text with the first match's
+            // A keyword passed to the constructor is searched only on the first run of this
+            // method. setLoginName then replaces the box text with the first match's
             // login name.
             if (!string.IsNullOrEmpty(_selectedKeyword))
             {
+                string keyword = _selectedKeyword;
+                _selectedKeyword = string.Empty;
                 ClickPhone(0);
-                BingSearch(_selectedKeyword, true,true);
+                BingSearch(keyword, true,true);
             }
         }
 
