@@ -271,6 +271,12 @@ namespace ZENNOBEX.Module.CallModule
         {
             ms.SetStartProcessing();
             moreall++;
+            if (customer.CustomerGuid == stranger)
+            {
+                ms.SetStopProcessing();
+                Binddata(typename, todatetime);
+                return;
+            }
             // Each click asks for pages 1..moreall again and replaces the grid's source rather
             // than appending. With moreall = 3 the label reads 150 records, and "更多" stays visible
             // only if at least 150 rows came back (ab.Length > 149).
@@ -403,7 +409,11 @@ namespace ZENNOBEX.Module.CallModule
 
         private void DatePicker_SelectedDateChanged(object sender, SelectionChangedEventArgs e)
         {
-            // SelectedDate.Value throws InvalidOperationException if the user clears the date.
+            // A cleared date keeps the previous date and list.
+            if (!todate.SelectedDate.HasValue)
+            {
+                return;
+            }
             todatetime =todate.SelectedDate.Value;
             Binddata(typename, todatetime);
         }
