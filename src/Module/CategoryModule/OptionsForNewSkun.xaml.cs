@@ -59,6 +59,8 @@ namespace ZENNOBEX.Module.CategoryModule
         private async void btnConfirm_Click(object sender, RoutedEventArgs e)
         {
             _window.SetStartProcessing();
+            try
+            {
             this.skunwithoutoption.ItemsSource = null;
             skulist.Clear();
             skunpanel.Visibility = Visibility.Collapsed;
@@ -134,8 +136,11 @@ namespace ZENNOBEX.Module.CategoryModule
             {
                 MessageBox.Show("属性已匹配成功");
             }
-
-            _window.SetStopProcessing();
+            }
+            finally
+            {
+                _window.SetStopProcessing();
+            }
         }
 
         private void Button_Click(object sender, RoutedEventArgs e)
