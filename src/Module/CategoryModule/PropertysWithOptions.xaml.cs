@@ -131,7 +131,7 @@ namespace ZENNOBEX.Module.CategoryModule
         {
             mainShell.HideRightPannel();
             ismousedown = true;
-            TreeViewItem treeviewItem = (TreeViewItem)sender;
+            TreeViewItem treeviewItem = (TreeViewItem)e.OriginalSource;
             StandardOption option = (StandardOption)treeviewItem.DataContext;
 
             // isfind must be cleared before the search, because ForeachChildren only ever sets it
@@ -400,6 +400,7 @@ namespace ZENNOBEX.Module.CategoryModule
             if (choicetext.Content == null)
             {
                 MessageBox.Show("请选择最左方属性");
+                mainShell.SetStopProcessing();
                 return;
             }
             else
@@ -409,7 +410,7 @@ namespace ZENNOBEX.Module.CategoryModule
                 if (itemchoice.ItemsSource == null)
                 {
                     MessageBoxResult result = MessageBox.Show("保存空的记录将会清空原有记录，确定继续吗？", "确定信息", MessageBoxButton.YesNo);
-                    if (result == MessageBoxResult.No) return;  
+                    if (result == MessageBoxResult.No) { mainShell.SetStopProcessing(); return; }
                 }
             }
 
@@ -804,9 +805,9 @@ namespace ZENNOBEX.Module.CategoryModule
         private StandardProperty[] properties;
 
         /// <summary>
-        /// An empty keyword reloads the tree from the service. The filter below writes the reduced
-        /// option arrays into the cached property objects, so the full tree cannot be rebuilt from
-        /// the cache.
+        /// An empty keyword reloads the tree from the service. The filter below sets the reduced
+        /// option arrays on the cached property objects only while the tree is built, then puts
+        /// the originals back.
         /// </summary>
         private async void search_TextChanged(object sender, TextChangedEventArgs e)
         {          
@@ -822,6 +823,7 @@ namespace ZENNOBEX.Module.CategoryModule
             {
                 List<StandardProperty> searchProperty = new List<StandardProperty>();
                 List<StandardOption> searchOption = new List<StandardOption>();
+                Dictionary<StandardProperty, StandardOption[]> originalOptions = new Dictionary<StandardProperty, StandardOption[]>();
                 foreach (StandardProperty sp in properties)
                 {
                     bool result = false;
@@ -862,14 +864,19 @@ namespace ZENNOBEX.Module.CategoryModule
                     }
                     if (result)
                     {
-                        // This is the same object as in properties, not a copy, so the filtered
-                        // options replace its originals.
+                        // This is the same object as in properties, not a copy, so its original
+                        // options are kept and put back after the tree is built.
                         StandardProperty newsp = sp;
+                        originalOptions[newsp] = newsp.ChildrenOptions;
                         newsp.ChildrenOptions = searchOption.ToArray();
                         searchProperty.Add(newsp);
                     }
                 }
                 createTreeViewItem(searchProperty.ToArray());
+                foreach (var kv in originalOptions)
+                {
+                    kv.Key.ChildrenOptions = kv.Value;
+                }
                 // Expands the first two layers so the matches are visible without clicking.
                 if (tvPropOp.Items.Count > 0)
                 {
