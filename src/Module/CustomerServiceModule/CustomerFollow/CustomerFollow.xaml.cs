@@ -109,7 +109,13 @@ namespace ZENNOBEX.Module.CustomerServiceModule.CustomerFollow
         /// </summary>
         private void bindBrand()
         {
-            this.cbBrand.Items.Clear();
+            try
+            {
+                this.cbBrand.Items.Clear();
+            }
+            catch (InvalidOperationException)
+            {
+            }
             this.brand_all.Add("GIO");
             this.brand_all.Add("BLS");
             this.cbBrand.ItemsSource = this.brand_all;
@@ -171,12 +177,17 @@ namespace ZENNOBEX.Module.CustomerServiceModule.CustomerFollow
         {
             this._mainShell.SetStartProcessing();
 
-            // wait is "Y" for the Wait To Follow button and "N" for a normal search.
-            FollowSearchResult[] fsResults = await App.Controller.Client.GetCustomerSearchFollowResultAsync(BrandID, App.Controller.MarketID, FromDate, EndDate, StatusBit, TypeBit, wait, FollowID, CustomerKeyWord, Requestor);
+            try
+            {
+                // wait is "Y" for the Wait To Follow button and "N" for a normal search.
+                FollowSearchResult[] fsResults = await App.Controller.Client.GetCustomerSearchFollowResultAsync(BrandID, App.Controller.MarketID, FromDate, EndDate, StatusBit, TypeBit, wait, FollowID, CustomerKeyWord, Requestor);
 
-            this.dataGrid.ItemsSource = fsResults;
-
-            this._mainShell.SetStopProcessing();
+                this.dataGrid.ItemsSource = fsResults;
+            }
+            finally
+            {
+                this._mainShell.SetStopProcessing();
+            }
         }
 
         private void dataGrid_LoadingRow(object sender, DataGridRowEventArgs e)
