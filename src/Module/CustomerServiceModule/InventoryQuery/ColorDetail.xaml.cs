@@ -97,18 +97,24 @@ namespace ZENNOBEX.Module.CustomerServiceModule.InventoryQuery
         }
 
         /// <summary>
-        /// async void: a fault from the service call is not observed here, and the progress
-        /// indicator stays visible if the call throws.
+        /// async void: a fault from the service call still goes to the application's unhandled
+        /// exception handler, and the progress indicator is hidden whether or not the call throws.
         /// </summary>
         public async void BindColors()
         {
             _mainShell.progressIndicator.Visibility = System.Windows.Visibility.Visible;
-            labtitle.Content = this.ColorID + (string)App.Current.FindResource("Inventory_ColorsDetail");
-            // The service takes style and colour joined into one key, e.g. style + "03".
-            EOService.Color[] colors = await App.Controller.Client.GetColorsEditAsync(this.MarketID, this.StyleID + this.ColorID, this.Language, App.Controller.UserToken);
-            var colorsDS = this.FindResource("colorsDS") as System.Windows.Data.CollectionViewSource;
-            colorsDS.Source = colors;
-            _mainShell.progressIndicator.Visibility = System.Windows.Visibility.Hidden;
+            try
+            {
+                labtitle.Content = this.ColorID + (string)App.Current.FindResource("Inventory_ColorsDetail");
+                // The service takes style and colour joined into one key, e.g. style + "03".
+                EOService.Color[] colors = await App.Controller.Client.GetColorsEditAsync(this.MarketID, this.StyleID + this.ColorID, this.Language, App.Controller.UserToken);
+                var colorsDS = this.FindResource("colorsDS") as System.Windows.Data.CollectionViewSource;
+                colorsDS.Source = colors;
+            }
+            finally
+            {
+                _mainShell.progressIndicator.Visibility = System.Windows.Visibility.Hidden;
+            }
         }
 
         //  窗体加载时触发
