@@ -148,6 +148,7 @@ namespace ZENNOBEX.Module.CustomerServiceModule.InventoryQuery
             // stock are still loaded for the same ID.
             Style sty = await App.Controller.Client.GetStyleAsync(App.Controller.MarketID, "GIO", "", _styleID, App.Controller.Language, App.Controller.UserToken);
 
+            gridStyleInfo.Visibility = System.Windows.Visibility.Hidden;
             if (sty != null)
             {
                 labOnhandStyle.Content = _styleID;
