@@ -298,12 +298,12 @@ namespace ZENNOBEX.Module.CustomerServiceModule.OrderFunction
 
         private async void txtKeyWord_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.Key == Key.Return)
+            if (e.Key == Key.Return && _selectedChannelCluster != null)
             {
                 TextBox txtKeyWord = (TextBox)sender;
                 // Searches within the last picked channel, event or cluster.
                 // _selectedChannelCluster is set in BindChannel, so Enter before the channels load
-                // would throw.
+                // does nothing.
                 await BindCluster(_selectedChannelCluster.ChannelID, _selectedChannelCluster.ClusterID, _selectedChannelCluster.Name, _selectedChannelCluster.EventID, _selectedChannelCluster.EventName, txtKeyWord.Text.Trim());
             }
         }
