@@ -29,9 +29,14 @@ namespace ZENNOBEX.Module.HtmlKey
             { 
                 this.web1.NavigateToString(html);
             }
-            // Subscribed on every construction, so each preview page stays attached to the shell's
-            // Closing event after leaving.
-            _shell.Closing += new System.ComponentModel.CancelEventHandler(_mainShell_Closing);
+            // Attached to the shell's Closing event only while this page is loaded, and detached
+            // again on leaving.
+            Loaded += (s, args) =>
+            {
+                _shell.Closing -= _mainShell_Closing;
+                _shell.Closing += _mainShell_Closing;
+            };
+            Unloaded += (s, args) => _shell.Closing -= _mainShell_Closing;
         }
 
         /// <summary>
