@@ -30,8 +30,8 @@ namespace ZENNOBEX.Module.MainFileModule.CheckStyleProblem
 
         /// <summary>
         /// Clears all three browsers, then loads the brand page at once. The marketplace pages wait
-        /// for the link list from the service. This is async void, so a service failure leaves the
-        /// progress ring showing.
+        /// for the link list from the service. If the service call fails, the marketplace pages stay
+        /// blank and the progress ring is hidden.
         /// </summary>
         public async void setStyle(ZENNOBEX.EOService.Style style)
         {
@@ -47,10 +47,20 @@ namespace ZENNOBEX.Module.MainFileModule.CheckStyleProblem
             webTaobao.Navigate("about:blank");
             
             ShowWeb("offical");
-            lstURL = await App.Controller.Client.GetChannelsPageLinksAsync(_styleID,  App.Controller.UserToken);
-            ShowWeb("taobao");
-            ShowWeb("jd");
-            _mainWindow.processRing.Visibility = System.Windows.Visibility.Collapsed;
+            try
+            {
+                lstURL = await App.Controller.Client.GetChannelsPageLinksAsync(_styleID,  App.Controller.UserToken);
+                ShowWeb("taobao");
+                ShowWeb("jd");
+            }
+            catch (Exception)
+            {
+                lstURL = null;
+            }
+            finally
+            {
+                _mainWindow.processRing.Visibility = System.Windows.Visibility.Collapsed;
+            }
         }
 
 
