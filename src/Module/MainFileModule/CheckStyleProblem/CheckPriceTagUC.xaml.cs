@@ -47,7 +47,16 @@ namespace ZENNOBEX.Module.MainFileModule.CheckStyleProblem
             _blurX = 0;
             _blurY = 0;
             _mainWindow.processRing.Visibility = Visibility.Visible;
-            _colors = await App.Controller.Client.GetColorsEditAsync(App.Controller.MarketID, _styleID, App.Controller.Language, App.Controller.UserToken);
+            try
+            {
+                _colors = await App.Controller.Client.GetColorsEditAsync(App.Controller.MarketID, _styleID, App.Controller.Language, App.Controller.UserToken);
+            }
+            catch (Exception ex)
+            {
+                _mainWindow.processRing.Visibility = Visibility.Hidden;
+                MessageBox.Show(ex.Message);
+                return;
+            }
             string _defaultColorID = "";
             string _defaultColorPhotoUrl = "";
             _defaultColorID = _style.DefaultColor;
@@ -151,8 +160,17 @@ namespace ZENNOBEX.Module.MainFileModule.CheckStyleProblem
 
             // Coordinates are doubled, so a click at 60,40 on the shown image becomes 120,80 on
             // the service side.
-            byte[] imageBytes = await ep.GaussianBlurAsync(fileName, _blurX * 2, _blurY * 2, 100, 100, _styleID, "PHCOLRPP17.JPG", true, 10);
-            imgPriceTag.Source = ImageHelper.BitmapToBitmapImage(new System.Drawing.Bitmap(Common.Common.ByteArrayToImage(imageBytes)));
+            try
+            {
+                byte[] imageBytes = await ep.GaussianBlurAsync(fileName, _blurX * 2, _blurY * 2, 100, 100, _styleID, "PHCOLRPP17.JPG", true, 10);
+                imgPriceTag.Source = ImageHelper.BitmapToBitmapImage(new System.Drawing.Bitmap(Common.Common.ByteArrayToImage(imageBytes)));
+            }
+            catch (Exception ex)
+            {
+                _mainWindow.processRing.Visibility = Visibility.Collapsed;
+                MessageBox.Show(ex.Message);
+                return;
+            }
             _mainWindow.processRing.Visibility = Visibility.Collapsed;
             MessageBox.Show("已经保存");
         }
@@ -174,8 +192,17 @@ namespace ZENNOBEX.Module.MainFileModule.CheckStyleProblem
             string fileName = Common.Common.ReplaceLocalImageFileName(url);
             // Preview only: the last argument set differs from the save call by the false flag,
             // and the click is remembered for the later save.
-            byte[] imageBytes = await ep.GaussianBlurAsync(fileName, x * 2, y * 2, 100, 100, _styleID, "PHCOLRPP17.JPG", false, 10);
-            imgPriceTag.Source = ImageHelper.BitmapToBitmapImage(new System.Drawing.Bitmap(Common.Common.ByteArrayToImage(imageBytes)));
+            try
+            {
+                byte[] imageBytes = await ep.GaussianBlurAsync(fileName, x * 2, y * 2, 100, 100, _styleID, "PHCOLRPP17.JPG", false, 10);
+                imgPriceTag.Source = ImageHelper.BitmapToBitmapImage(new System.Drawing.Bitmap(Common.Common.ByteArrayToImage(imageBytes)));
+            }
+            catch (Exception ex)
+            {
+                _mainWindow.processRing.Visibility = Visibility.Collapsed;
+                MessageBox.Show(ex.Message);
+                return;
+            }
             _mainWindow.processRing.Visibility = Visibility.Collapsed;
         }
 
