@@ -76,8 +76,17 @@ namespace ZENNOBEX.Module.MainFileModule.CheckStyleProblem
                                 byte[] waterBytes = Common.Common.ImagePathTobyteArray(waterstr);
                                 byte[] wwaterfootBytes = Common.Common.ImagePathTobyteArray(waterfoot);
                                 EOPhotoServiceClient photo = new EOPhotoServiceClient();
-                                photo.PhotoAddWatermark(processstyle.Id, processstyle.DefaultColor, processstyle.PhotoURL, wwaterfootBytes, 0);
-                                photo.PhotoAddWatermark(processstyle.Id, processstyle.DefaultColor, processstyle.PhotoURL, waterBytes, 1);
+                                try
+                                {
+                                    photo.PhotoAddWatermark(processstyle.Id, processstyle.DefaultColor, processstyle.PhotoURL, wwaterfootBytes, 0);
+                                    photo.PhotoAddWatermark(processstyle.Id, processstyle.DefaultColor, processstyle.PhotoURL, waterBytes, 1);
+                                    photo.Close();
+                                }
+                                catch
+                                {
+                                    photo.Abort();
+                                    throw;
+                                }
                                 result = true;
                             }
                             catch
