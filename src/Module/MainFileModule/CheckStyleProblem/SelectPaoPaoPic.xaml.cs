@@ -830,10 +830,10 @@ namespace ZENNOBEX.Module.MainFileModule.CheckStyleProblem
                 {
                     // Picks 4 and 5 are stored as 15.JPG and 16.JPG (index + 11). Example: index 4
                     // gives 15.JPG.
-                    if (picindex == 4 || picindex == 5)
+                    if (picindex == 4 || picindex == 5 || picindex == 8)
                     {
-                        targetFile = targetpath + (picindex + 11) + ".JPG";
-                        targetFileToadd = targetpathPP + (picindex + 11) + ".JPG";
+                        targetFile = targetpath + ((picindex == 8 ? 5 : picindex) + 11) + ".JPG";
+                        targetFileToadd = targetpathPP + ((picindex == 8 ? 5 : picindex) + 11) + ".JPG";
                     }
                     string url = string.Empty;
                     // Slots 8 and 9 read picks 5 and 6. Slot 7 maps back to pick 0. Every other
@@ -1064,6 +1064,7 @@ namespace ZENNOBEX.Module.MainFileModule.CheckStyleProblem
                 if (need.ContainsKey(9))
                 {
                     if (need[9] == 0) all = false;
+                    else if (need[9] == 2) { if (!needtips.Contains("10")) needtips += "10,"; }
                 }
                 if (need.ContainsKey(10))
                 {
