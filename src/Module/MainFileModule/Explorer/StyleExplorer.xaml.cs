@@ -320,6 +320,8 @@ namespace ZENNOBEX.Module.MainFileModule.Explorer
                 // is the one shown.
                 var categorySortList = from C in categoryList orderby C.SortID, C.Id select C;
                 selectedTabPage.CustomizeCategories = categorySortList.ToArray();
+                this.txtCategoryName.Text = category.Name;
+                this.pageTitle.Content = GetPageTitle();
             }
         }
 
