@@ -36,6 +36,12 @@ namespace ZENNOBEX.Module.MainFileModule
             _colorID = colorID;
             _sourceFileName = sourceFileName;
             _mainShell.Closing += new System.ComponentModel.CancelEventHandler(_mainShell_Closing);
+            this.Loaded += (s, args) =>
+            {
+                _mainShell.Closing -= new System.ComponentModel.CancelEventHandler(_mainShell_Closing);
+                _mainShell.Closing += new System.ComponentModel.CancelEventHandler(_mainShell_Closing);
+            };
+            this.Unloaded += (s, args) => _mainShell.Closing -= new System.ComponentModel.CancelEventHandler(_mainShell_Closing);
         }
         /// <summary>
         /// Cancels the shell close and goes back one frame when there is history. The window only
