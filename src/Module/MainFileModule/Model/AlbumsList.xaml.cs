@@ -37,7 +37,16 @@ namespace ZENNOBEX.Module.MainFileModule.Model
             this.mainshell.progressIndicator.Visibility = Visibility.Visible;
 
             CollectionViewSource ModelAlbumDS = this.FindResource("ModelAlbumDS") as CollectionViewSource;
-            AlbumItems = await App.Controller.Client.GetModelAlbumsByTypeAsync(App.Controller.MarketID, TypeId, App.Controller.UserToken);
+            try
+            {
+                AlbumItems = await App.Controller.Client.GetModelAlbumsByTypeAsync(App.Controller.MarketID, TypeId, App.Controller.UserToken);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                this.mainshell.progressIndicator.Visibility = Visibility.Collapsed;
+                return;
+            }
             ModelAlbumDS.Source = AlbumItems;
             switch (TypeId)
             {
@@ -135,7 +144,16 @@ namespace ZENNOBEX.Module.MainFileModule.Model
                     this.progressIndicator.Visibility = Visibility.Collapsed;
                     return;
                 }
-                modelPhotosItems = await App.Controller.Client.GetSearchPhotosAsync(App.Controller.MarketID, keyword.Trim(), App.Controller.UserToken);
+                try
+                {
+                    modelPhotosItems = await App.Controller.Client.GetSearchPhotosAsync(App.Controller.MarketID, keyword.Trim(), App.Controller.UserToken);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                    this.progressIndicator.Visibility = Visibility.Collapsed;
+                    return;
+                }
                 if (modelPhotosItems.Length == 0)
                 {
                     MessageBox.Show("相册不存在!");
