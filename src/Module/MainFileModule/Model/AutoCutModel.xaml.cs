@@ -84,12 +84,22 @@ namespace ZENNOBEX.Module.MainFileModule.Model
             // The progress bar stays visible while the batch is loaded asynchronously. Each load
             // resets the mode to 全身图.
             progressIndicator.Visibility = Visibility.Visible;
-            modelPhotos = await App.Controller.Client.GetBatchAutoCutPhotosAsync(App.Controller.MarketID, PackageID, App.Controller.UserToken);
-            ModelPhotosDS.Source = modelPhotos;
-            _type = 0;
-            radioDefaultMode.IsChecked = true;
-            ResizeThumb.Ishalf = 10;
-            progressIndicator.Visibility = Visibility.Hidden;
+            try
+            {
+                modelPhotos = await App.Controller.Client.GetBatchAutoCutPhotosAsync(App.Controller.MarketID, PackageID, App.Controller.UserToken);
+                ModelPhotosDS.Source = modelPhotos;
+                _type = 0;
+                radioDefaultMode.IsChecked = true;
+                ResizeThumb.Ishalf = 10;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                progressIndicator.Visibility = Visibility.Hidden;
+            }
         }
 
         private void btnBack_Click(object sender, RoutedEventArgs e)
