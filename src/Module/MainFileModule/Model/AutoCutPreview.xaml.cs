@@ -116,8 +116,19 @@ namespace ZENNOBEX.Module.MainFileModule.Model
             if (MessageBox.Show("确认保存?", "", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
             {
                 mainshell.progressIndicator.Visibility = Visibility.Visible;
-                await App.Controller.Client.PhotoCutSaveAsync(Guid.Parse(_head.PhotoFrameID), App.Controller.UserToken);
-                mainshell.progressIndicator.Visibility = Visibility.Hidden;
+                try
+                {
+                    await App.Controller.Client.PhotoCutSaveAsync(Guid.Parse(_head.PhotoFrameID), App.Controller.UserToken);
+                }
+                catch (Exception)
+                {
+                    MessageBox.Show("保存失败");
+                    return;
+                }
+                finally
+                {
+                    mainshell.progressIndicator.Visibility = Visibility.Hidden;
+                }
                 MessageBox.Show("保存成功");
                 this.mainshell.GoBack(sender, e);
             }
