@@ -42,11 +42,25 @@ namespace ZENNOBEX.Module.MainFileModule.Model
         {
             progressIndicator.Visibility = Visibility.Visible;
             laTitle.Visibility = System.Windows.Visibility.Hidden;
-            _jobServiceItems = await App.Controller.Client.GetPhotosWaitCutListAsync(App.Controller.UserToken);
-            JobServicesDataDS = (this.FindResource("JobServicesDataDS") as CollectionViewSource);
-            JobServicesDataDS.Source = _jobServiceItems;
-            laTitle.Visibility = System.Windows.Visibility.Visible;
-            progressIndicator.Visibility = System.Windows.Visibility.Hidden;
+            try
+            {
+                _jobServiceItems = await App.Controller.Client.GetPhotosWaitCutListAsync(App.Controller.UserToken);
+                JobServicesDataDS = (this.FindResource("JobServicesDataDS") as CollectionViewSource);
+                JobServicesDataDS.Source = _jobServiceItems;
+            }
+            catch (CommunicationException ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            catch (TimeoutException ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                laTitle.Visibility = System.Windows.Visibility.Visible;
+                progressIndicator.Visibility = System.Windows.Visibility.Hidden;
+            }
         }
 
         /// <summary>
