@@ -53,7 +53,15 @@ namespace ZENNOBEX.Module.MainFileModule.Model
             }
             else
             {
-                modelAlbum = await App.Controller.Client.GetModelAlbumByIDAsync(App.Controller.MarketID, AlbumID, App.Controller.UserToken);
+                try
+                {
+                    modelAlbum = await App.Controller.Client.GetModelAlbumByIDAsync(App.Controller.MarketID, AlbumID, App.Controller.UserToken);
+                }
+                catch
+                {
+                    MessageBox.Show("加载失败！");
+                    return;
+                }
             }
 
             // An existing album's time is split into the two combos. For example, 14:05 selects
