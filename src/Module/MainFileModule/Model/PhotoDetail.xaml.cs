@@ -158,6 +158,11 @@ namespace ZENNOBEX.Module.MainFileModule.Model
             this.PaKPanel.Visibility = Visibility.Collapsed;
             List<ModelPhotos> modelPhotosList = new List<ModelPhotos>();
             this.modelPhotos = await App.Controller.Client.GetPhotoDetailAsync(App.Controller.MarketID, this.PackageID, App.Controller.UserToken);
+            if (this.modelPhotos == null)
+            {
+                this.progressIndicator.Visibility = Visibility.Hidden;
+                return;
+            }
             // Reset before appending so a refresh does not duplicate entries.
             this.colorlist = string.Empty;
             foreach (Color color in this.modelPhotos.IncudedStyle)
@@ -169,10 +174,6 @@ namespace ZENNOBEX.Module.MainFileModule.Model
             this.labcdate.Content = this.modelPhotos.CreateTime.Trim();
             this.laTitle.Text = this.modelPhotos.PhotoName.Trim() + "(" + this.PackageID + ")";
             this.laTitle.IsReadOnly = true;
-            if (this.modelPhotos == null)
-            {
-                this.modelPhotos = new ModelPhotos();
-            }
             for (int i = 0; i < this.modelPhotos.Photos.Length; i++)
             {
                 string Imagelocation = string.Empty;
@@ -389,6 +390,7 @@ namespace ZENNOBEX.Module.MainFileModule.Model
 
         private async void btnSave_Click(object sender, RoutedEventArgs e)
         {
+            if (modelPhotos == null) return;
             // Saves only when the colours or trimmed name differ from what was loaded. A
             // defaults-only change is already saved by btnDefalut_Click.
             if (oricollist != colorlist || PackageTxt.Text.Trim()!=modelPhotos.PhotoName)
