@@ -471,6 +471,9 @@ namespace ZENNOBEX.Module.MainFileModule.Model
             catch (Exception eo)
             {
                 MessageBox.Show(eo.Message);
+                mainshell.progressIndicator.Visibility = Visibility.Collapsed;
+                btn.IsEnabled = true;
+                btncut.IsEnabled = true;
             }
         }
         //同时保存上身下身同事保存，桌面版图片
@@ -487,6 +490,8 @@ namespace ZENNOBEX.Module.MainFileModule.Model
             }
             mainshell.progressIndicator.Visibility = Visibility.Visible;
             btnBoth.IsEnabled = false;
+            try
+            {
             byte[] photobytesAll = new byte[0];
             byte[] photobytesHalf = new byte[0];
             if (!Directory.Exists(souce + albumid + "\\" + packageid + "\\SEL"))
@@ -592,13 +597,22 @@ namespace ZENNOBEX.Module.MainFileModule.Model
             // package service.
             if (presentnumAll != 5)
             {
+                if (photobytesAll.Length > 0)
                 await eophoto.SavePackageToPakAsync(photobytesAll, albumid, packageid, "PAK_" + presentnumAll + "_" + genderid + "_" + ZENNOBEX.Common.Common.genViewID(num) + ".jpg", true, false, false);
+                if (photobytesHalf.Length > 0)
                  await eophoto.SavePackageToPakAsync(photobytesHalf, albumid, packageid, "PAK_" + presentnumHalf + "_" + genderid + "_" + ZENNOBEX.Common.Common.genViewID(num1) + ".jpg", true, false, false);
             }
             #endregion
             MessageBox.Show("保存成功!");
             mainshell.progressIndicator.Visibility = Visibility.Collapsed;
             btnBoth.IsEnabled = true;
+            }
+            catch (Exception eo)
+            {
+                MessageBox.Show(eo.Message);
+                mainshell.progressIndicator.Visibility = Visibility.Collapsed;
+                btnBoth.IsEnabled = true;
+            }
         }
 
         private void btnBack_Click(object sender, RoutedEventArgs e)
@@ -960,7 +974,7 @@ namespace ZENNOBEX.Module.MainFileModule.Model
                         {
                             if (issmall)
                             {
-                                SetUploadSetting(localfilepath, CutpicHeight, CutpicWidth, -1, RealtopStart * 5, AcutralCutedHeight * 5, -1, ishalfcut,modeType);
+                                SetUploadSetting(localfilepath.Replace("_small", ""), CutpicHeight, CutpicWidth, -1, RealtopStart * 5, AcutralCutedHeight * 5, -1, ishalfcut,modeType);
                                 bit = await eophoto.cutwholeimageAsync(localfilepath.Replace("_small", ""), AcutralCutedHeight * 5, RealtopStart * 5, CutpicWidth, CutpicHeight, halfguid);
                             }
                             else
@@ -1062,6 +1076,7 @@ namespace ZENNOBEX.Module.MainFileModule.Model
             {
                 // A failed service call restores the page and stops before any preview is shown.
                 MessageBox.Show(ex.Message);
+                btncut.IsEnabled = true;
                 this.IsEnabled = true;
                 mainshell.progressIndicator.Visibility = Visibility.Hidden;
                 return;
@@ -1097,6 +1112,7 @@ namespace ZENNOBEX.Module.MainFileModule.Model
                 {
                     MessageBox.Show(ex.Message);
                     mainshell.progressIndicator.Visibility = Visibility.Hidden;
+                    btncut.IsEnabled = true;
                     this.IsEnabled = true;
                     return;
                 }
@@ -1119,6 +1135,7 @@ namespace ZENNOBEX.Module.MainFileModule.Model
                     {
                         MessageBox.Show(ex.Message);
                         mainshell.progressIndicator.Visibility = Visibility.Hidden;
+                        btncut.IsEnabled = true;
                         this.IsEnabled = true;
                         return;
                     }
@@ -1954,6 +1971,8 @@ namespace ZENNOBEX.Module.MainFileModule.Model
             // this cut produced.
             halfguid = wholeguid;
             customguid = wholeguid;
+            try
+            {
             if (ishalfcut == 9)
             {
                 wholeguid = Guid.NewGuid();
@@ -1978,6 +1997,15 @@ namespace ZENNOBEX.Module.MainFileModule.Model
             {
                 SetUploadSetting(_uploadfile, CutpicHeight, CutpicWidth, RealleftStart, RealtopStart, AcutralCutedHeight, ActuralCutedWidth, ishalfcut, modeType);
                 bit = await eophoto.cutwholeimagepointAsync(_uploadfile, AcutralCutedHeight, ActuralCutedWidth, RealleftStart, RealtopStart, CutpicWidth, CutpicHeight, wholeguid);
+            }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                btncutsqure.IsEnabled = true;
+                this.IsEnabled = true;
+                mainshell.progressIndicator.Visibility = Visibility.Hidden;
+                return;
             }
 
             //正常下载代码
@@ -2007,6 +2035,7 @@ namespace ZENNOBEX.Module.MainFileModule.Model
                 {
                     MessageBox.Show(ex.Message);
                     mainshell.progressIndicator.Visibility = Visibility.Hidden;
+                    btncutsqure.IsEnabled = true;
                     this.IsEnabled = true;
                     return;
                 }
@@ -2027,6 +2056,7 @@ namespace ZENNOBEX.Module.MainFileModule.Model
                 {
                     MessageBox.Show(ex.Message);
                     mainshell.progressIndicator.Visibility = Visibility.Hidden;
+                    btncutsqure.IsEnabled = true;
                     this.IsEnabled = true;
                     return;
                 }
