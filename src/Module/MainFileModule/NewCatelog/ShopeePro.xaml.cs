@@ -514,7 +514,7 @@ namespace ZENNOBEX.Module.MainFileModule.NewCatelog
                     {
                         for (int i = 0; i < newoption.Count; ++i)
                         {
-                            StandardOption option = property.ChildrenOptions[i];
+                            StandardOption option = newoption[i];
                             if (!string.IsNullOrEmpty(option.Value))
                             {
                                 cb.SelectedIndex = i;
@@ -940,7 +940,7 @@ namespace ZENNOBEX.Module.MainFileModule.NewCatelog
             StackPanel ff = Common.Common.GetChildObject<StackPanel>(ang, "editsp");
             Button btnEdit = Common.Common.GetChildObject<Button>(ff, "editbtn");
             testStackPanel.Visibility = Visibility.Visible;
-            btnEdit.Visibility = Visibility.Visible;
+            if (btnEdit != null) btnEdit.Visibility = Visibility.Visible;
             if (optiontest.Count != 0)
             {
                 foreach (StandardOption option in optiontest)
@@ -1142,7 +1142,7 @@ namespace ZENNOBEX.Module.MainFileModule.NewCatelog
             {
                 // With no child options, the previous child pair at 2 and 3 is removed.
                 // RemoveAt(2) is called twice because the second element shifts down to index 2.
-                if (sp.Children.Count > 2)
+                if (sp.Children.Count > 3)
                 {
                     sp.Children.RemoveAt(2);
                     sp.Children.RemoveAt(2);
@@ -1318,6 +1318,7 @@ namespace ZENNOBEX.Module.MainFileModule.NewCatelog
         /// </summary>
         private bool CheckMustOptionValue(OptionOfSite[] options)
         {
+            if (options == null) return false;
             foreach (OptionOfSite option in options)
             {
                 if (!string.IsNullOrEmpty(option.Value))
@@ -1764,7 +1765,7 @@ namespace ZENNOBEX.Module.MainFileModule.NewCatelog
                             StandardOption option = sd.ChildrenOptions[i];
                             if (!string.IsNullOrEmpty(option.Value))
                             {
-                                cb1.SelectedIndex = i;
+                                cb1.SelectedIndex = i + 1;
                             }
                         }
                     }
@@ -1796,6 +1797,8 @@ namespace ZENNOBEX.Module.MainFileModule.NewCatelog
                     wp.DataContext = sd.ChildrenOptions;
                     int width = sd.Pnam.Length * 19;
                     StackPanel sp1 = new StackPanel();
+                    sp1.Name = "optionpanel";
+                    SP.Name = "editsp";
                     TextBlock TB = new TextBlock();
                     // The summary panel starts hidden while the inline editor is shown.
                     sp1.Visibility = Visibility.Collapsed;
