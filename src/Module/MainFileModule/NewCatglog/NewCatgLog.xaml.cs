@@ -66,6 +66,8 @@ namespace ZENNOBEX.Module.MainFileModule.NewCatglog
             // IDs and listed, and nothing is assigned. Codes of any length are sent.
             if (string.IsNullOrEmpty(selectCatg.Gid))
             {
+                try
+                {
                 foreach (string style in arr)
                 {
                     string skun= await App.Controller.Client.GetSystemStyleIDByBarcodeAsync(style, App.Controller.MarketID, App.Controller.UserToken);
@@ -79,10 +81,17 @@ namespace ZENNOBEX.Module.MainFileModule.NewCatglog
 
 
                 this.itemchoice.ItemsSource = resultList;
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
             }
             else
             {
                 ms.SetStartProcessing();
+                try
+                {
               
               
                     foreach (string style in arr)
@@ -116,11 +125,17 @@ namespace ZENNOBEX.Module.MainFileModule.NewCatglog
                     }
 
                     // The grid is filled only after every code is processed, so one failing await
-                    // leaves the grid empty and the progress overlay shown, because
-                    // SetStopProcessing is never reached.
+                    // leaves the grid empty.
                     this.itemchoice.ItemsSource = resultList;
-
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
+                finally
+                {
                     ms.SetStopProcessing();
+                }
             }
             
         }
@@ -156,6 +171,8 @@ namespace ZENNOBEX.Module.MainFileModule.NewCatglog
         {
 
             ms.SetStartProcessing();
+            try
+            {
             var dt = await App.Controller.Client.GetCategoryTableAsync(App.Controller.Language, "GB");
             var site = App.Controller.Client.GetSiteByMarket("GB");
 
@@ -198,7 +215,15 @@ namespace ZENNOBEX.Module.MainFileModule.NewCatglog
                 }
 
             }
-            ms.SetStopProcessing();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                ms.SetStopProcessing();
+            }
         }
 
 
