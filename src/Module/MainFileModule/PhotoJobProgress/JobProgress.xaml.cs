@@ -51,8 +51,17 @@ namespace ZENNOBEX.Module.MainFileModule.PhotoJobProgress
             var WaitingJobDataDS = this.FindResource("WaitingJobDataDS") as CollectionViewSource;
             var PhotoLogDS = this.FindResource("PhotoLogDS") as CollectionViewSource;
 
-            _Jobs = await App.Controller.Client.GetPhotoJobsAsync(_serviceName,App.Controller.UserToken);
-            _photoLogs = await App.Controller.Client.GetPhotoProcressLogAsync(_serviceName,App.Controller.UserToken);
+            try
+            {
+                _Jobs = await App.Controller.Client.GetPhotoJobsAsync(_serviceName,App.Controller.UserToken);
+                _photoLogs = await App.Controller.Client.GetPhotoProcressLogAsync(_serviceName,App.Controller.UserToken);
+            }
+            catch (Exception ex)
+            {
+                progressIndicator.Visibility = Visibility.Hidden;
+                MessageBox.Show(ex.Message);
+                return;
+            }
           
             // The list is cleared before refilling so a refresh does not duplicate jobs.
             _jobLst.Clear();
@@ -61,11 +70,14 @@ namespace ZENNOBEX.Module.MainFileModule.PhotoJobProgress
 
             PhotoLogDS.Source = _photoLogs;
 
-            // The processing panel is only ever collapsed, never made visible again, so it stays
-            // hidden after a refresh even when jobs appear.
+            // The processing panel is collapsed when there are no processing jobs and shown otherwise.
             if (_Jobs[0].Length == 0)
             {
                 ProcessingPanel.Visibility = Visibility.Collapsed;
+            }
+            else
+            {
+                ProcessingPanel.Visibility = Visibility.Visible;
             }
 
             ProcessingJobDataDS.Source = _Jobs[0];
