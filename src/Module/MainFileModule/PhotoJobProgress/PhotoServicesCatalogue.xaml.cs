@@ -48,14 +48,23 @@ namespace ZENNOBEX.Module.MainFileModule.PhotoJobProgress
             CollectionViewSource JobServicesDataDS = FindResource("JobServicesDataDS") as CollectionViewSource;
             // The await resumes on the UI thread, so the lines below may touch controls and the
             // binding source directly.
+            try
+            {
             _jobServiceItems = await App.Controller.Client.GetPhotoJobServicesAsync(App.Controller.UserToken);
                         
             // Replacing the source rebuilds the service buttons from the new array.
             JobServicesDataDS.Source = _jobServiceItems;
-
-            // The title and indicator are switched back only after the items are bound.
+            }
+            catch (Exception)
+            {
+                // The list keeps its current items when the services cannot be loaded.
+            }
+            finally
+            {
+            // The title and indicator are switched back once the call has finished.
             laTitle.Visibility = Visibility.Visible;
             _shell.progressIndicator.Visibility = Visibility.Hidden;
+            }
         }
 
         private void btnService_Click(object sender, RoutedEventArgs e)
