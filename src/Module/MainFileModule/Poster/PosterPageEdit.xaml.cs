@@ -38,16 +38,26 @@ namespace ZENNOBEX.Module.MainFileModule.Poster
         }
         private string _type;
         /// <summary>
-        /// Loads the market's languages into the combo box source; the progress indicator stays
-        /// visible if the service call throws.
+        /// Loads the market's languages into the combo box source; the progress indicator is
+        /// hidden again whether or not the service call succeeds.
         /// </summary>
         private async void Bind()
         {
             _mainShell.progressIndicator.Visibility = Visibility.Visible;
-            ZENNOBEX.EOService.MarketLanguage[] ml = await App.Controller.Client.getLanguangeByMarketAsync(App.Controller.MarketID,App.Controller.Language,App.Controller.UserToken);
-            System.Windows.Data.CollectionViewSource mlDS = FindResource("marketLanguageDS") as System.Windows.Data.CollectionViewSource;
-            mlDS.Source = ml;
-            _mainShell.progressIndicator.Visibility = Visibility.Hidden;
+            try
+            {
+                ZENNOBEX.EOService.MarketLanguage[] ml = await App.Controller.Client.getLanguangeByMarketAsync(App.Controller.MarketID,App.Controller.Language,App.Controller.UserToken);
+                System.Windows.Data.CollectionViewSource mlDS = FindResource("marketLanguageDS") as System.Windows.Data.CollectionViewSource;
+                mlDS.Source = ml;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                _mainShell.progressIndicator.Visibility = Visibility.Hidden;
+            }
         }
         private void btnDict_Click(object sender, RoutedEventArgs e)
         {
