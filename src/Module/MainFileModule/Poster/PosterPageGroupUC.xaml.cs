@@ -232,11 +232,16 @@ namespace ZENNOBEX.Module.MainFileModule.Poster
 
         /// <summary>
         /// Swaps a page's sort number with its neighbour (updown 1 moves up, 2 moves down), then
-        /// renames every page from its new number. No bound is checked, so moving the first page up
-        /// gives sort 0.
+        /// renames every page from its new number. Moving the first page up or the last page down
+        /// changes nothing.
         /// </summary>
         private void PDListSort(int bsort,int updown)
         {
+            if ((updown == 1 && bsort <= 1) || (updown == 2 && bsort >= _curPhotoDetails.Count))
+            {
+                return;
+            }
+
             List<PhotoDetail> pds = new List<PhotoDetail>();
             
             foreach (PhotoDetail pd in  _curPhotoDetails)
