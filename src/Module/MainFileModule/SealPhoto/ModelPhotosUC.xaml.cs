@@ -67,7 +67,15 @@ namespace ZENNOBEX.Module.MainFileModule.SealPhoto
 
             this._mainShell.progressIndicator.Visibility = Visibility.Visible;
 
-            this.shownImgs = await App.Controller.Client.GetModelPhotosByStyleIDAsync(App.Controller.MarketID, tempStyleColr, App.Controller.UserToken);
+            try
+            {
+                this.shownImgs = await App.Controller.Client.GetModelPhotosByStyleIDAsync(App.Controller.MarketID, tempStyleColr, App.Controller.UserToken);
+            }
+            catch (Exception)
+            {
+                this._mainShell.progressIndicator.Visibility = Visibility.Collapsed;
+                return;
+            }
 
             this.itemsControlPhotos.ItemsSource = shownImgs;
             try{
@@ -92,7 +100,15 @@ namespace ZENNOBEX.Module.MainFileModule.SealPhoto
 
             // Reloads by the stored style ID so the colours match the photos the control opened
             // with.
-            this.shownImgs = await App.Controller.Client.GetModelPhotosByStyleIDAsync(App.Controller.MarketID, _styleID, App.Controller.UserToken);
+            try
+            {
+                this.shownImgs = await App.Controller.Client.GetModelPhotosByStyleIDAsync(App.Controller.MarketID, _styleID, App.Controller.UserToken);
+            }
+            catch (Exception)
+            {
+                this._mainShell.progressIndicator.Visibility = Visibility.Collapsed;
+                return;
+            }
 
             this.itemsControlPhotos.ItemsSource = shownImgs;
             try
