@@ -364,8 +364,8 @@ namespace ZENNOBEX.Module.MainFileModule.SealPhoto
         private void BindSealPhotoPages()
         {
             // The panel is cleared first, so the check below only catches the same control
-            // appearing twice in the list. Event handlers are attached again on every rebind, so a
-            // page that stays across rebinds gets more than one subscription.
+            // appearing twice in the list. Event handlers are detached before they are attached
+            // again, so a page that stays across rebinds keeps a single subscription.
             if (this.pannelSealPageGroup.Children.Count > 0)
             {
                 this.pannelSealPageGroup.Children.Clear();
@@ -387,12 +387,18 @@ namespace ZENNOBEX.Module.MainFileModule.SealPhoto
                     // no move or remove handlers.
                     if (ucPage.GetType() == typeof(SealPageUC))
                     {
+                        ((SealPageUC)ucPage).MoveUpEvent -= new SealPageUC.MoveUpHandler(sealPage_MoveUpEvent);
+                        ((SealPageUC)ucPage).MoveDownEvent -= new SealPageUC.MoveDownHandler(sealPage_MoveDownEvent);
+                        ((SealPageUC)ucPage).RemoveEvent -= new SealPageUC.RemoveModuleHandler(sealPage_RemoveEvent);
                         ((SealPageUC)ucPage).MoveUpEvent += new SealPageUC.MoveUpHandler(sealPage_MoveUpEvent);
                         ((SealPageUC)ucPage).MoveDownEvent += new SealPageUC.MoveDownHandler(sealPage_MoveDownEvent);
                         ((SealPageUC)ucPage).RemoveEvent += new SealPageUC.RemoveModuleHandler(sealPage_RemoveEvent);
                     }
                     if (ucPage.GetType() == typeof(SealPhotoCustomizeUC))
                     {
+                        ((SealPhotoCustomizeUC)ucPage).MoveUpEvent -= new SealPhotoCustomizeUC.MoveUpHandler(sealPage_MoveUpEvent);
+                        ((SealPhotoCustomizeUC)ucPage).MoveDownEvent -= new SealPhotoCustomizeUC.MoveDownHandler(sealPage_MoveDownEvent);
+                        ((SealPhotoCustomizeUC)ucPage).RemoveEvent -= new SealPhotoCustomizeUC.RemoveModuleHandler(sealPage_RemoveEvent);
                         ((SealPhotoCustomizeUC)ucPage).MoveUpEvent += new SealPhotoCustomizeUC.MoveUpHandler(sealPage_MoveUpEvent);
                         ((SealPhotoCustomizeUC)ucPage).MoveDownEvent += new SealPhotoCustomizeUC.MoveDownHandler(sealPage_MoveDownEvent);
                         ((SealPhotoCustomizeUC)ucPage).RemoveEvent += new SealPhotoCustomizeUC.RemoveModuleHandler(sealPage_RemoveEvent);
@@ -723,11 +729,15 @@ namespace ZENNOBEX.Module.MainFileModule.SealPhoto
                                 tempGroup = SealPhotoMerge.GenImageMergeGroup(_lstSealPhotoPage[i], _style.Id, i, 1, true,false);
                                 break;
                             case "juhuasuan":
-                                // This cast assumes every juhuasuan page is a SealPageUC, so a
-                                // custom photo page in this mode throws InvalidCastException. The
+                                // Pages that are not a SealPageUC, such as custom photo pages,
+                                // use layout code 2. The
                                 // G and J page types choose the layout code passed to the merge,
                                 // and anything else uses 2.
-                                if (((SealPageUC)_lstSealPhotoPage[i]).SealPageType == "G3")
+                                if (!(_lstSealPhotoPage[i] is SealPageUC))
+                                {
+                                    tempGroup = SealPhotoMerge.GenImageMergeGroup(_lstSealPhotoPage[i], _style.Id, i, 2, addwater,false);
+                                }
+                                else if (((SealPageUC)_lstSealPhotoPage[i]).SealPageType == "G3")
                                 {
                                     tempGroup = SealPhotoMerge.GenImageMergeGroup(_lstSealPhotoPage[i], _style.Id, i, 8, addwater,false);
                                 }
@@ -897,7 +907,11 @@ namespace ZENNOBEX.Module.MainFileModule.SealPhoto
                         tempGroup = SealPhotoMerge.GenImageMergeGroup(_lstSealPhotoPage[i], _style.Id, i, 1, true,false);
                         break;
                     case "juhuasuan":
-                        if (((SealPageUC)_lstSealPhotoPage[i]).SealPageType == "G3")
+                        if (!(_lstSealPhotoPage[i] is SealPageUC))
+                        {
+                            tempGroup = SealPhotoMerge.GenImageMergeGroup(_lstSealPhotoPage[i], _style.Id, i, 2, addwater,false);
+                        }
+                        else if (((SealPageUC)_lstSealPhotoPage[i]).SealPageType == "G3")
                         {
                             tempGroup = SealPhotoMerge.GenImageMergeGroup(_lstSealPhotoPage[i], _style.Id, i, 8, addwater,false);
                         }
@@ -941,7 +955,14 @@ namespace ZENNOBEX.Module.MainFileModule.SealPhoto
             }
 
 
-            await DoGenPreviewPage(sealPhotos.ToArray());
+            try
+            {
+                await DoGenPreviewPage(sealPhotos.ToArray());
+            }
+            catch (Exception)
+            {
+                tempFile = "";
+            }
 
             if (tempFile.Length > 0)
             {
