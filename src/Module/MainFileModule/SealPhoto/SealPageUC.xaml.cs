@@ -3667,11 +3667,11 @@ namespace ZENNOBEX.Module.MainFileModule.SealPhoto
                     }
                     break;
                 case "D3":
-                    // In D3 the PAK branch only fills colorID and colorName, so line1 stays empty
-                    // for PAK photos and the small slot's caption is cleared.
+                    // In D3 a PAK photo's caption is its colour code and colour name, as in D2.
                     if (photoType.Substring(0, 3).ToUpper() == "PAK") //Photo Code
                     {
                         GetColorName(photoType, out colorID, out colorName);
+                        line1 = colorID + " " + colorName;
                     }
                     else
                     {
@@ -3893,9 +3893,8 @@ namespace ZENNOBEX.Module.MainFileModule.SealPhoto
                         
                     }
                     break;
-                // SetE1Content numbers its slots 0, 1 and 2, while this case reacts to 1, 2 and 3.
-                // Slot n therefore writes the caption of the slot to its right, and the leftmost
-                // slot writes none.
+                // SetE1Content numbers its slots 0, 1 and 2, and each slot writes the caption
+                // under itself.
                 case "E1":
                     if (photoType.Substring(0, 3).ToUpper() == "PAK") //Photo Code
                     {
@@ -3907,17 +3906,17 @@ namespace ZENNOBEX.Module.MainFileModule.SealPhoto
                         line1 = GetFileName(photoType);
                     }
 
-                    if (index == 1)
+                    if (index == 0)
                     {
                         _subText1.FontFamily = new FontFamily(TargetFont);
                         _subText1.Content = line1;
                     }
-                    if (index == 2)
+                    if (index == 1)
                     {
                         _subText2.FontFamily = new FontFamily(TargetFont);
                         _subText2.Content = line1;
                     }
-                    if (index == 3)
+                    if (index == 2)
                     {
                         _subText3.FontFamily = new FontFamily(TargetFont);
                         _subText3.Content = line1;
@@ -4599,7 +4598,7 @@ namespace ZENNOBEX.Module.MainFileModule.SealPhoto
                     {
                         // Restarts at 0 for each label, so lines 0 to j-1 are skipped and this
                         // label receives line j. Once a label is written, j grows, and the loop
-                        // keeps running over the rest of the lines.
+                        // stops.
                         int labelrowindex = 0;
                         foreach (string line in xml.SealLabel)
                         {
@@ -4653,10 +4652,10 @@ namespace ZENNOBEX.Module.MainFileModule.SealPhoto
                                         }
                                     }
                                 }
-                                // If no photo name matched, both strings are empty. Replace throws
-                                // on an empty old value, and that exception is also swallowed by
-                                // the caller.
-                                content = content.Replace(colorId, colorName);
+                                // If no photo name matched, both strings are empty and the line is
+                                // kept as it is.
+                                if (colorId.Length > 0)
+                                    content = content.Replace(colorId, colorName);
                             }
                             // Skips the lines that earlier labels have already used.
                             if (labelrowindex < j)
@@ -4667,6 +4666,7 @@ namespace ZENNOBEX.Module.MainFileModule.SealPhoto
 
                             (grdPageSize.Children[i] as Label).Content = content;
                             j++;
+                            break;
                         }
 
                     }
