@@ -275,12 +275,9 @@ namespace ZENNOBEX.Module.MainFileModule.SealPhoto
                             bi1.BeginInit();
                             bi1.CacheOption = BitmapCacheOption.OnLoad;
                             bi1.DecodePixelWidth = 930;
-                            using (var stream = File.OpenRead(photoUrl))
-                            {
-                                bi1.StreamSource = stream;
-                                bi1.EndInit();
-                                bi1.Freeze();
-                            }
+                            bi1.UriSource = new Uri(photoUrl, UriKind.RelativeOrAbsolute);
+                            bi1.EndInit();
+                            bi1.Freeze();
                             return bi1;
                         });
                         image1.Source = source;
@@ -318,7 +315,7 @@ namespace ZENNOBEX.Module.MainFileModule.SealPhoto
                             bi1.BeginInit();
                             bi1.CacheOption = BitmapCacheOption.OnLoad;
                             bi1.DecodePixelWidth = 930;
-                            using (var stream = File.OpenRead(photoUrl))
+                            using (var stream = File.OpenRead(checkExistUrl))
                             {
                                 bi1.StreamSource = stream;
                                 bi1.EndInit();
@@ -376,9 +373,9 @@ namespace ZENNOBEX.Module.MainFileModule.SealPhoto
                 string searchpath = photoUrl.Substring(0, indexpath + 1);
                 searchpath = searchpath.Replace("file:", "");
                 searchpath = searchpath.Replace("/", @"\");
-                // Directory.GetFiles throws if the folder is missing. Nothing here catches that,
-                // so it is not turned into a placeholder.
-                string[] images =Directory.GetFiles(searchpath, searchname+"*.jpg");
+                // A missing folder, or an empty search path, counts as no match and gets the
+                // placeholder.
+                string[] images = Directory.Exists(searchpath) ? Directory.GetFiles(searchpath, searchname+"*.jpg") : new string[0];
                 if (images.Length == 0)
                 {
                     Uri uri = new Uri("TypePhoto/000.jpg", UriKind.RelativeOrAbsolute);
@@ -413,7 +410,7 @@ namespace ZENNOBEX.Module.MainFileModule.SealPhoto
                                 bi1.BeginInit();
                                 bi1.CacheOption = BitmapCacheOption.OnLoad;
                                 bi1.DecodePixelWidth = 930;
-                                using (var stream = File.OpenRead(photoUrl))
+                                using (var stream = File.OpenRead(images[0]))
                                 {
                                     bi1.StreamSource = stream;
                                     bi1.EndInit();
