@@ -1266,9 +1266,9 @@ namespace ZENNOBEX.Module.MainFileModule.SealPhoto
 
         private void AllShow_Click(object sender, RoutedEventArgs e)
         {
-            // Only direct Button children of Topsp are made visible again. D6SP, D56SP and D42SP
+            // Direct Button children of Topsp are made visible again. D6SP, D56SP and D42SP
             // are StackPanels, so these panels and the btnD6, btnD56 and btnD42 buttons inside
-            // them are not reset here and keep the visibility they already had.
+            // them are reset separately below.
             foreach (var item in this.Topsp.Children)
             {
                 if (item is System.Windows.Controls.Button)
@@ -1276,6 +1276,12 @@ namespace ZENNOBEX.Module.MainFileModule.SealPhoto
                     ((System.Windows.Controls.Button)item).Visibility = Visibility.Visible;
                 }
             }
+            D6SP.Visibility = Visibility.Visible;
+            btnD6.Visibility = Visibility.Visible;
+            D56SP.Visibility = Visibility.Visible;
+            btnD56.Visibility = Visibility.Visible;
+            D42SP.Visibility = Visibility.Visible;
+            btnD42.Visibility = Visibility.Visible;
             // Moves the tick back to ALL now that the full list for the page type is shown again.
             allshow.Content = "√ALL";
             showbanner.Content = "BANNER";
