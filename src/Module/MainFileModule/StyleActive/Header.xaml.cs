@@ -33,25 +33,44 @@ namespace ZENNOBEX.Module.MainFileModule.StyleActive
         /// </summary>
         private async void Bind()
         {
-            // Indicator is only hidden on success; if the service call throws, it stays visible
-            // because there is no finally.
+            // Indicator is hidden in the finally block, whether or not the service call throws.
             this._mainShell.progressIndicator.Visibility = System.Windows.Visibility.Visible;
-            StyleActiveHeader[] headerS = new StyleActiveHeader[] { };
-            // Empty strings for both filters ask for the unfiltered list for the current market.
-            headerS = await App.Controller.Client.StyleActive_Get_ListAsync(App.Controller.MarketID, "", "", App.Controller.UserToken );
-            CollectionViewSource StyleActiveHeaderDS = FindResource("StyleActiveHeaderDS") as CollectionViewSource;
-            StyleActiveHeaderDS.Source = headerS;
-            this._mainShell.progressIndicator.Visibility = System.Windows.Visibility.Collapsed;
+            try
+            {
+                StyleActiveHeader[] headerS = new StyleActiveHeader[] { };
+                // Empty strings for both filters ask for the unfiltered list for the current market.
+                headerS = await App.Controller.Client.StyleActive_Get_ListAsync(App.Controller.MarketID, "", "", App.Controller.UserToken );
+                CollectionViewSource StyleActiveHeaderDS = FindResource("StyleActiveHeaderDS") as CollectionViewSource;
+                StyleActiveHeaderDS.Source = headerS;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                this._mainShell.progressIndicator.Visibility = System.Windows.Visibility.Collapsed;
+            }
         }
         private async void BindByKeywords(string keywords)
         {
             this._mainShell.progressIndicator.Visibility = System.Windows.Visibility.Visible;
-            StyleActiveHeader[] headerS = new StyleActiveHeader[] { };
-            // The same keyword is passed as both filters, so one search box matches either field.
-            headerS = await App.Controller.Client.StyleActive_Get_ListAsync(App.Controller.MarketID, keywords, keywords, App.Controller.UserToken );
-            CollectionViewSource StyleActiveHeaderDS = FindResource("StyleActiveHeaderDS") as CollectionViewSource;
-            StyleActiveHeaderDS.Source = headerS;
-            this._mainShell.progressIndicator.Visibility = System.Windows.Visibility.Collapsed;
+            try
+            {
+                StyleActiveHeader[] headerS = new StyleActiveHeader[] { };
+                // The same keyword is passed as both filters, so one search box matches either field.
+                headerS = await App.Controller.Client.StyleActive_Get_ListAsync(App.Controller.MarketID, keywords, keywords, App.Controller.UserToken );
+                CollectionViewSource StyleActiveHeaderDS = FindResource("StyleActiveHeaderDS") as CollectionViewSource;
+                StyleActiveHeaderDS.Source = headerS;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                this._mainShell.progressIndicator.Visibility = System.Windows.Visibility.Collapsed;
+            }
         }
         private void btnExprot_Click(object sender, RoutedEventArgs e)
         {
