@@ -200,6 +200,12 @@ namespace ZENNOBEX.Module.MainFileModule.StyleFunction
             }
             else
             {
+                if (this.oldskun.SelectedItem == null)
+                {
+                    btnChange.IsEnabled = true;
+                    btnCancel.IsEnabled = true;
+                    return;
+                }
                 returnStyelID = this.oldskun.SelectedItem.ToString();
             }
             // Colour must be exactly two characters on both paths. The existing-code path reaches
