@@ -99,9 +99,10 @@ namespace ZENNOBEX.Module.MainFileModule.StyleFunction
         /// </summary>
         public async void BindColors()
         {
-            // If the service call throws, the hide below is never reached and the indicator stays
-            // visible.
+            // If the service call throws, the error is shown and the indicator is still hidden.
             this._mainShell.progressIndicator.Visibility = Visibility.Visible;
+            try
+            {
             this.labtitle.Content = this.ColorID + (string)Application.Current.FindResource("ColorEdit_Label1");
             if (this._type.ToUpper() == "CHECK")
             {
@@ -115,7 +116,15 @@ namespace ZENNOBEX.Module.MainFileModule.StyleFunction
                 System.Windows.Data.CollectionViewSource colorsDS = this.FindResource("colorsDS") as System.Windows.Data.CollectionViewSource;
                 colorsDS.Source = colors;
             }
+            }
+            catch (Exception ex)
+            {
+                System.Windows.MessageBox.Show(ex.Message);
+            }
+            finally
+            {
             this._mainShell.progressIndicator.Visibility = Visibility.Hidden; //处理完成
+            }
         }
 
         private void Page_Loaded(object sender, RoutedEventArgs e)
