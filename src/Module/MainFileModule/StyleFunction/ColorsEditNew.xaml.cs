@@ -222,6 +222,11 @@ namespace ZENNOBEX.Module.MainFileModule.StyleFunction
             ms.SetStartProcessing();
             string defaultcolor = string.Empty;
             bool havedefault = false;
+            if (crs == null)
+            {
+                ms.SetStopProcessing();
+                return;
+            }
             // Market CN must pick a default colour before saving. Other markets may save without
             // one, and then an empty colour id is sent.
             foreach (Color co in crs)
