@@ -527,6 +527,10 @@ namespace ZENNOBEX.Module.MainFileModule.StyleFunction
                                 // standard property, since a child may belong to another property.
                                 foreach (StandardProperty sp in standProps)
                                 {
+                                    if (sp.ChildrenOptions == null)
+                                    {
+                                        continue;
+                                    }
                                     foreach (StandardOption op in sp.ChildrenOptions)
                                     {
                                         if (op == option)
@@ -977,6 +981,10 @@ namespace ZENNOBEX.Module.MainFileModule.StyleFunction
                 //父选项同时选中
                 foreach (StandardProperty sp in standProps)
                 {
+                    if (sp.ChildrenOptions == null)
+                    {
+                        continue;
+                    }
                     foreach (StandardOption op in sp.ChildrenOptions)
                     {
                         if (op.OpProp == selected.OpParentProp && op.OpOptn == selected.OpParentOptn)
@@ -1005,13 +1013,14 @@ namespace ZENNOBEX.Module.MainFileModule.StyleFunction
                 return;
             }
             // The blank entry carries OpOptn -1; choosing it clears every option of the property
-            // matched by OpParentProp and returns before Connect and the second-level rebuild run.
+            // shown in this combo's row and returns before Connect and the second-level rebuild run.
             if (selected.OpOptn == -1)
             {
+                StandardProperty owner = ((FrameworkElement)combo.Parent).DataContext as StandardProperty;
                 for (int i = 0; i < standProps.Length; i++)
                 {
                     StandardProperty sp = standProps[i];
-                    if (sp.Prop == selected.OpParentProp)
+                    if (owner != null ? sp.Prop == owner.Prop : sp.Prop == selected.OpParentProp)
                     {
                         for (int j = 0; j < sp.ChildrenOptions.Length; j++)
                         {
@@ -1059,6 +1068,10 @@ namespace ZENNOBEX.Module.MainFileModule.StyleFunction
             // across all standard properties, not only the one owning this combo.
             foreach (StandardProperty sp in standProps)
             {
+                if (sp.ChildrenOptions == null)
+                {
+                    continue;
+                }
                 foreach (StandardOption op in sp.ChildrenOptions)
                 {
                     // Skip the selected option itself so it is never listed as its own child.
@@ -1235,6 +1248,11 @@ namespace ZENNOBEX.Module.MainFileModule.StyleFunction
         #region 底部确认按钮
         private async void btnSave_Click(object sender, RoutedEventArgs e)
         {
+            if (properties == null)
+            {
+                MessageBox.Show("无法加载扩展属性值,请重开该页面");
+                return;
+            }
             List<PropertyOfSite> errProps = new List<PropertyOfSite>();
             foreach (PropertyOfSite property in properties)
             {
@@ -1629,9 +1647,12 @@ namespace ZENNOBEX.Module.MainFileModule.StyleFunction
                             for (int j = 0; j < oolist.Length; j++)
                             {
                                 OptionOfSite oo = oolist[j];
-                                // Each option is cleared before its new value is written, so
-                                // options not linked end up empty.
-                                oolist[j].Value = string.Empty;
+                                // Only the linked option is cleared before its new value is
+                                // written, so values set by earlier links stay.
+                                if (oo.OptionId == spopt.POptn)
+                                {
+                                    oolist[j].Value = string.Empty;
+                                }
                                 if (oo.Propertytype == 2)
                                 {
                                     if (oo.OptionId == spopt.POptn)
