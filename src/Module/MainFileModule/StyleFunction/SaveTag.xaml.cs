@@ -115,11 +115,11 @@ namespace ZENNOBEX.Module.MainFileModule.StyleFunction
                     if (checkboxItem.IsChecked == true)
                     {
 
-                        // Skipping 12 characters drops the "a" plus an 11-character style, leaving
-                        // only the colour Id. For example, "a" + "ABC12345678" + "03" gives "03".
-                        // This only holds while style is exactly 11 characters long. The result is
+                        // Skipping the "a" plus the style's own length leaves only the colour Id.
+                        // For example, "a" + "ABC12345678" + "03" gives "03".
+                        // This holds for a style of any length. The result is
                         // a list of Ids, each followed by ";".
-                        tagtotal = tagtotal + checkboxItem.Name.Substring(12) + ";";
+                        tagtotal = tagtotal + checkboxItem.Name.Substring(1 + style.Length) + ";";
                         IsOn++;
                         // Each ticked box overwrites this value, so it ends up holding the
                         // style-plus-colour-Id of the last ticked box in panel order.
@@ -137,7 +137,16 @@ namespace ZENNOBEX.Module.MainFileModule.StyleFunction
                 return;
             }
             Process result = new Process();
-            result = await App.Controller.Client.SaveStyleTagAsync(App.Controller.UserToken, style, name, element, material, standrad, safe, checknum, g1, g3, wash, price, tagtotal, onlyone);
+            try
+            {
+                result = await App.Controller.Client.SaveStyleTagAsync(App.Controller.UserToken, style, name, element, material, standrad, safe, checknum, g1, g3, wash, price, tagtotal, onlyone);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                ms.SetStopProcessing();
+                return;
+            }
             if (result.IsError)
                 MessageBox.Show(result.ErrorDescription);
             else
