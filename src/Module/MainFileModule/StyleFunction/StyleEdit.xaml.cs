@@ -853,31 +853,56 @@ namespace ZENNOBEX.Module.MainFileModule.StyleFunction
             {
                 checkValues.Add((PropertyValue)FitCmb.SelectedItem);
             }
+            decimal composePercent;
             if (composeAdd1Cmb.SelectedIndex != -1)
             {
                 PropertyValue composeAdd1Value = (PropertyValue)composeAdd1Cmb.SelectedItem;
                 // The same PropertyValue object that sits in the shared Compose array is changed
-                // here, so the typed percentage stays on that item for later reads. The text must
-                // parse as a decimal, otherwise decimal.Parse throws.
-                composeAdd1Value.Value = decimal.Parse(this.addF1Txt.Text);
+                // here, so the typed percentage stays on that item for later reads. Text that does
+                // not parse as a decimal stops the save with a message.
+                if (!decimal.TryParse(this.addF1Txt.Text, out composePercent))
+                {
+                    MessageBox.Show("Please enter a valid composition percentage.");
+                    _mainShell.progressIndicator.Visibility = Visibility.Collapsed;
+                    return;
+                }
+                composeAdd1Value.Value = composePercent;
                 checkValues.Add(composeAdd1Value);
             }
             if (composeAdd2Cmb.SelectedIndex != -1)
             {
                 PropertyValue composeAdd2Value = (PropertyValue)composeAdd2Cmb.SelectedItem;
-                composeAdd2Value.Value = decimal.Parse(this.addF2Txt.Text);
+                if (!decimal.TryParse(this.addF2Txt.Text, out composePercent))
+                {
+                    MessageBox.Show("Please enter a valid composition percentage.");
+                    _mainShell.progressIndicator.Visibility = Visibility.Collapsed;
+                    return;
+                }
+                composeAdd2Value.Value = composePercent;
                 checkValues.Add(composeAdd2Value);
             }
             if (composeAdd3Cmb.SelectedIndex != -1)
             {
                 PropertyValue composeAdd3Value = (PropertyValue)composeAdd3Cmb.SelectedItem;
-                composeAdd3Value.Value = decimal.Parse(this.addF3Txt.Text);
+                if (!decimal.TryParse(this.addF3Txt.Text, out composePercent))
+                {
+                    MessageBox.Show("Please enter a valid composition percentage.");
+                    _mainShell.progressIndicator.Visibility = Visibility.Collapsed;
+                    return;
+                }
+                composeAdd3Value.Value = composePercent;
                 checkValues.Add(composeAdd3Value);
             }
             if (composeAdd4Cmb.SelectedIndex != -1)
             {
                 PropertyValue composeAdd4Value = (PropertyValue)composeAdd4Cmb.SelectedItem;
-                composeAdd4Value.Value = decimal.Parse(this.addF4Txt.Text);
+                if (!decimal.TryParse(this.addF4Txt.Text, out composePercent))
+                {
+                    MessageBox.Show("Please enter a valid composition percentage.");
+                    _mainShell.progressIndicator.Visibility = Visibility.Collapsed;
+                    return;
+                }
+                composeAdd4Value.Value = composePercent;
                 checkValues.Add(composeAdd4Value);
             }
 
