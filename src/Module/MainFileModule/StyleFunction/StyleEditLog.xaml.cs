@@ -42,18 +42,21 @@ namespace ZENNOBEX.Module.MainFileModule.StyleFunction
         /// </summary>
         private async void Page_Loaded(object sender, RoutedEventArgs e)
         {
-            // The processing indicator is switched off only when the call completes. A failed
-            // service call leaves it on.
+            // The processing indicator is switched off when the call completes or fails.
             _mainShell.SetStartProcessing();
-
+            try
+            {
             var styles = await App.Controller.Client.GetEditStyleLogAsync(App.Controller.MarketID, App.Controller.Language, App.Controller.UserToken);
 
             var styledate = this.FindResource("styledate") as System.Windows.Data.CollectionViewSource;
             // Replacing Source rebinds the ListView through the shared CollectionViewSource. The
             // Export button reads the same resource later.
             styledate.Source = styles;
-
+            }
+            finally
+            {
             _mainShell.SetStopProcessing();
+            }
         }
 
         /// <summary>
@@ -63,6 +66,8 @@ namespace ZENNOBEX.Module.MainFileModule.StyleFunction
         public async void AddStyle(string styleid)
         {
             _mainShell.SetStartProcessing();
+            try
+            {
             string style = await App.Controller.Client.GetSystemStyleIDByBarcodeAsync(styleid, App.Controller.MarketID, App.Controller.UserToken);
             // A blank or whitespace result means the barcode matched no style.
             if (!string.IsNullOrWhiteSpace(style))
@@ -75,7 +80,11 @@ namespace ZENNOBEX.Module.MainFileModule.StyleFunction
             }
             else
                 System.Windows.MessageBox.Show("Err StyleID");
+            }
+            finally
+            {
             _mainShell.SetStopProcessing();
+            }
         }
 
         private void btnSave_Click(object sender, RoutedEventArgs e)
@@ -91,6 +100,8 @@ namespace ZENNOBEX.Module.MainFileModule.StyleFunction
                 // that SaveAs can overwrite an existing file without prompting.
                 ApplicationClass exlApp = new Microsoft.Office.Interop.Excel.ApplicationClass();
                 exlApp.DisplayAlerts = false;
+                try
+                {
                 Workbook exlBook = exlApp.Workbooks.Add(Default);
                 // This call is synchronous and blocks the UI thread while the dataset is fetched,
                 // unlike the async calls used for the list.
@@ -287,8 +298,12 @@ namespace ZENNOBEX.Module.MainFileModule.StyleFunction
                     rangesum = sheet.get_Range("B" + (i + 2).ToString(), "B" + (i + 2).ToString());
                     float left = Convert.ToSingle(rangesum.Left) + 22;
                     float top = Convert.ToSingle(rangesum.Top) + 5;
-                    // Unlike on the detail sheet, a picture that fails to load here is not caught.
-                    sheet.Shapes.AddPicture(styleinfo[i].PhotoURL, Microsoft.Office.Core.MsoTriState.msoFalse, Microsoft.Office.Core.MsoTriState.msoTrue, left, top, 50, 50);
+                    // As on the detail sheet, a picture that fails to load here is skipped.
+                    try
+                    {
+                        sheet.Shapes.AddPicture(styleinfo[i].PhotoURL, Microsoft.Office.Core.MsoTriState.msoFalse, Microsoft.Office.Core.MsoTriState.msoTrue, left, top, 50, 50);
+                    }
+                    catch { }
                     rangesum.EntireColumn.AutoFit();
 
                     // Booleans are written as "Y"/"N" so that they read the same as the detail
@@ -362,9 +377,13 @@ namespace ZENNOBEX.Module.MainFileModule.StyleFunction
                 // default file format is used when saving.
                 exlBook.SaveAs(fileValue, Default, Default, Default, Default, Default, XlSaveAsAccessMode.xlNoChange, Default, Default, Default, Default, Default);
                 exlBook.Close(Default, Default, Default);
-                // Quit is called only when no step above threw. An exception leaves the Excel
-                // process running.
+                }
+                finally
+                {
+                // Quit is called whether or not a step above threw, so the Excel process does
+                // not keep running.
                 exlApp.Quit();
+                }
                 System.Windows.MessageBox.Show("Done");
             }
         }
