@@ -58,7 +58,11 @@ namespace ZENNOBEX.Module.MainFileModule.StyleFunction
 
         private void savetag() 
         {
-            // SelectedValue is null when no colour is selected, and this line throws in that case.
+            // SelectedValue is null when no colour is selected, and nothing is saved in that case.
+            if (color.SelectedValue == null)
+            {
+                return;
+            }
             string[] c = color.SelectedValue.ToString().Split(' ');
             string sku = _styleID + c[0];
             if (price.Text == string.Empty)
@@ -89,6 +93,11 @@ namespace ZENNOBEX.Module.MainFileModule.StyleFunction
 
         private async void color_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
+            // A cleared selection leaves SelectedValue null, and nothing is loaded in that case.
+            if (color.SelectedValue == null)
+            {
+                return;
+            }
             _mainShell.SetStartProcessing();
             // Only the text before the first space of the colour name is used as the SKU suffix,
             // so the style ID plus that code must match the key the saved label details were
