@@ -66,13 +66,15 @@ namespace ZENNOBEX.Module.MainFileModule.TmRefund
             loadmore.Visibility = Visibility.Collapsed;
             refundlist.ItemsSource = null;
             ms.SetStartProcessing();
-            // A fresh status object with Status "1" replaces any channel the user had picked, so
-            // each rebind (including the ones after edit, reject and order-number popups close)
-            // goes back to status "1".
-            SelectStatus = new ZENNOBEX.EOService.TMRefundStatus();
-            SelectStatus.Status = "1";
-            // Uses the current pagenum rather than 1, so after "load more" a rebind asks for that
-            // same page number.
+            // Status "1" is used only until the user picks a channel; each rebind (including the
+            // ones after edit, reject and order-number popups close) keeps the picked channel.
+            if (SelectStatus == null)
+            {
+                SelectStatus = new ZENNOBEX.EOService.TMRefundStatus();
+                SelectStatus.Status = "1";
+            }
+            // Each rebind starts again from page 1.
+            pagenum = 1;
             tmrefund = await App.Controller.Client.GetTmReFundAsync(App.Controller.UserToken, "", SelectStatus.Status, pagenum);
             refundlist.ItemsSource = tmrefund;
             Checkloadmorebutton();
@@ -93,9 +95,9 @@ namespace ZENNOBEX.Module.MainFileModule.TmRefund
             StackPanel s = (StackPanel)bt.Parent;
             TextBox t = (TextBox)s.FindName("oldskun");
             string skn = t.Text;
-            // Substring(0, 11) throws ArgumentOutOfRangeException when the text is shorter than 11
-            // characters; an empty oldskun box fails here.
-            skn = skn.Substring(0, 11);
+            // The text is cut to its first 11 characters when it is longer than that.
+            if (skn.Length > 11)
+                skn = skn.Substring(0, 11);
             PopupWindow p = new PopupWindow();
             StockOutSuggestionUC sou = new StockOutSuggestionUC(p, title, skn, 1);
             p.SetContent(sou, skn + "@" + title + (string)this.FindResource("detail"));
@@ -180,17 +182,16 @@ namespace ZENNOBEX.Module.MainFileModule.TmRefund
             loadmore.Visibility = Visibility.Collapsed;
             ms.SetStartProcessing();
             var item = ((sender as ListViewItem));
-            // Preview runs before the click changes selection, so IsSelected is true only when the
-            // item was already selected; otherwise the list is cleared and nothing is loaded.
-            if (item != null && item.IsSelected)
+            // Preview runs before the click changes selection, so the clicked item is loaded
+            // whether or not it is selected yet.
+            if (item != null)
             {
                 var balanceType = (ZENNOBEX.EOService.TMRefundStatus)item.Content;
                 if (balanceType != null)
                 {
                     SelectStatus = balanceType;
-                    // A channel click always asks for page 1 but leaves pagenum untouched, so
-                    // Checkloadmorebutton compares against a stale page number after earlier "load
-                    // more" use.
+                    // A channel click always asks for page 1 and resets pagenum to match.
+                    pagenum = 1;
                     tmrefund = await App.Controller.Client.GetTmReFundAsync(App.Controller.UserToken, "", SelectStatus.Status, 1);
                     refundlist.ItemsSource = tmrefund;
 
@@ -220,9 +221,10 @@ namespace ZENNOBEX.Module.MainFileModule.TmRefund
                     refundlist.ItemsSource = tmrefund;
 
                
-                // pagenum is reset only after the results are shown, and the load-more button is
-                // not rechecked here.
+                // pagenum is reset, and the load-more button is hidden because it pages the
+                // selected status without the keyword.
                 pagenum = 1;
+                loadmore.Visibility = Visibility.Collapsed;
             }
         }
 
@@ -588,8 +590,8 @@ namespace ZENNOBEX.Module.MainFileModule.TmRefund
         {
             loadmore.Visibility = Visibility.Collapsed;
             // This assumes tmrefund holds all rows loaded so far, with 35 per page. For example,
-            // page 2 needs at least 70 rows for the button to show, but loadmore_Click replaces
-            // tmrefund with the single page it just fetched.
+            // page 2 needs at least 70 rows for the button to show; loadmore_Click appends each
+            // page it fetches to tmrefund.
             if (tmrefund.Length >= 35 * pagenum)
             {
                 loadmore.Visibility = Visibility.Visible;
@@ -632,8 +634,8 @@ namespace ZENNOBEX.Module.MainFileModule.TmRefund
             // pagenum is raised before the fetch, so a failed call still leaves it on the next
             // page.
             pagenum++;
-            tmrefund =  await App.Controller.Client.GetTmReFundAsync(App.Controller.UserToken, "", SelectStatus.Status, pagenum);
-            // The new page replaces the list instead of adding to it.
+            tmrefund =  tmrefund.Concat(await App.Controller.Client.GetTmReFundAsync(App.Controller.UserToken, "", SelectStatus.Status, pagenum)).ToArray();
+            // The new page is added after the rows already loaded.
             refundlist.ItemsSource = tmrefund;
             Checkloadmorebutton();
             ms.SetStopProcessing();
