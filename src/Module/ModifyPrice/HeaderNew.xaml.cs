@@ -81,9 +81,9 @@ namespace ZENNOBEX.Module.ModifyPrice
                                 DateTime end = header.EndTime;
                                 TimeZoneInfo localTZ = TimeZoneInfo.Local;
                                 // Server times are treated as UTC+8. Example: at UTC+1 a 10:00
-                                // time becomes 10 - 8 + 1 = 03:00. BaseUtcOffset ignores daylight
-                                // saving and .Hours drops half-hour offsets.
-                                int offSetTime = localTZ.BaseUtcOffset.Hours;
+                                // time becomes 10 - 8 + 1 = 03:00. The local offset at that time
+                                // includes daylight saving and half-hour offsets.
+                                double offSetTime = localTZ.GetUtcOffset(start).TotalHours;
                                 if (offSetTime != 8)
                                 {
                                     DateTime beginTimeLocal = start.AddHours(-8).AddHours(offSetTime);
@@ -213,11 +213,13 @@ namespace ZENNOBEX.Module.ModifyPrice
 
         /// <summary>
         /// async void: exceptions from the history call are not caught here, and the progress
-        /// indicator stays visible if the call fails.
+        /// indicator is hidden whether or not the call fails.
         /// </summary>
         private async void Bind()
         {
             _mainShell.progressIndicator.Visibility = System.Windows.Visibility.Visible;
+            try
+            {
             ModifyPriceHeader[] headerS = new ModifyPriceHeader[] { };
             if (_type == "COMPAIGN")
             {
@@ -290,7 +292,7 @@ namespace ZENNOBEX.Module.ModifyPrice
                 DateTime start = header.BeginTime;
                 DateTime end = header.EndTime;
                 TimeZoneInfo localTZ = TimeZoneInfo.Local;
-                int offSetTime = localTZ.BaseUtcOffset.Hours;
+                double offSetTime = localTZ.GetUtcOffset(start).TotalHours;
                 if (offSetTime != 8)
                 {
                     DateTime beginTimeLocal = start.AddHours(-8).AddHours(offSetTime);
@@ -306,7 +308,11 @@ namespace ZENNOBEX.Module.ModifyPrice
             CollectionViewSource ModifyPriceHeaderDS = FindResource("ModifyPriceHeaderDS") as CollectionViewSource;
             ModifyPriceHeaderDS.Source = headerS;
             btnEdit.Visibility = System.Windows.Visibility.Visible;
-            _mainShell.progressIndicator.Visibility = System.Windows.Visibility.Hidden;
+            }
+            finally
+            {
+                _mainShell.progressIndicator.Visibility = System.Windows.Visibility.Hidden;
+            }
         }
 
         private void btnOUT_Click(object sender, RoutedEventArgs e)
@@ -392,13 +398,15 @@ namespace ZENNOBEX.Module.ModifyPrice
                 {
                     _MarketID = "MY";
                 }
+                try
+                {
                 headerS = await App.Controller.Client.GetCampaignPriceHistoryAsync(App.Controller.Brand, _MarketID, _level, App.Controller.UserToken);
                 foreach (ModifyPriceHeader header in headerS)
                 {
                     DateTime start = header.BeginTime;
                     DateTime end = header.EndTime;
                     TimeZoneInfo localTZ = TimeZoneInfo.Local;
-                    int offSetTime = localTZ.BaseUtcOffset.Hours;
+                    double offSetTime = localTZ.GetUtcOffset(start).TotalHours;
                     if (offSetTime != 8)
                     {
                         DateTime beginTimeLocal = start.AddHours(-8).AddHours(offSetTime);
@@ -412,7 +420,11 @@ namespace ZENNOBEX.Module.ModifyPrice
                 CollectionViewSource ModifyPriceHeaderDS = FindResource("ModifyPriceHeaderDS") as CollectionViewSource;
                 ModifyPriceHeaderDS.Source = headerS;
                 btnEdit.Visibility = System.Windows.Visibility.Visible;
+                }
+                finally
+                {
                 _mainShell.progressIndicator.Visibility = System.Windows.Visibility.Hidden;
+                }
             }
         }
     }
