@@ -391,6 +391,7 @@ namespace ZENNOBEX.Module.PrintTeeModule
         private async void batchList_MouseDoubleClick(object sender, MouseButtonEventArgs e)
         {
             YinhuaItem item = (YinhuaItem)batchList.SelectedItem;
+            if (item == null) return;
             batchid = item.BatchID;
 
             await ShowPageView();
@@ -885,6 +886,11 @@ namespace ZENNOBEX.Module.PrintTeeModule
             ms.SetStartProcessing(); 
 
             OrderType iselectedType = (OrderType) orderTypeView.SelectedItem;
+            if (iselectedType == null)
+            {
+                ms.SetStopProcessing();
+                return;
+            }
             selectedOrderType = iselectedType;
             await BindOrderByOrderType(iselectedType.TypeID);
 
