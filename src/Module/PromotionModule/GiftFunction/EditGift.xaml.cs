@@ -45,6 +45,8 @@ namespace ZENNOBEX.Module.PromotionModule.GiftFunction
         public async void Bind()
         {
             progressIndicator.Visibility = System.Windows.Visibility.Visible;
+            try
+            {
             CollectionViewSource scopestyleDS = FindResource("scopestyleDS") as CollectionViewSource;
             CollectionViewSource giftstyleDS = FindResource("giftstyleDS") as CollectionViewSource;
             if (!_isNew)
@@ -135,7 +137,11 @@ namespace ZENNOBEX.Module.PromotionModule.GiftFunction
                     giftstyleDS.Source = gift.GiftStyle;
                 }
             }
-            progressIndicator.Visibility = System.Windows.Visibility.Collapsed;
+            }
+            finally
+            {
+                progressIndicator.Visibility = System.Windows.Visibility.Collapsed;
+            }
         }
 
         #endregion
@@ -393,18 +399,19 @@ namespace ZENNOBEX.Module.PromotionModule.GiftFunction
             {
                 photoStyleList = new Style[] { };
                 scopestyleDS.Source = photoStyleList;
+                stylelist = string.Empty;
                 anytStyle.Visibility = System.Windows.Visibility.Visible;
                 ScopeStyleItems.Visibility = System.Windows.Visibility.Collapsed;
             }
 
             
-            // A Style[] result replaces the scope list. Its IDs are appended to stylelist, which
-            // is not reset here.
+            // A Style[] result replaces the scope list. stylelist is rebuilt from its IDs.
             if (pw.ReturnObject != null && pw.ReturnObject.GetType() == typeof(Style[]))
             {
                 photoStyleList = (Style[])pw.ReturnObject;
                 giftScopeStyles = photoStyleList;
                 scopestyleDS.Source = giftScopeStyles;
+                stylelist = string.Empty;
                 foreach (Style style in photoStyleList)
                 {
                     stylelist += style.Id + ";";
