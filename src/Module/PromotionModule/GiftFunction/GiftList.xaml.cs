@@ -62,14 +62,19 @@ namespace ZENNOBEX.Module.PromotionModule.GiftFunction
 
             // The list is reloaded from the service each time the page loads or the language
             // changes.
+            try
+            {
             Gift[] gifts=await App.Controller.Client.GetGiftsByChannelAsync(App.Controller.MarketID, _channelID, App.Controller.LangID, App.Controller.UserToken);
             
 
             CollectionViewSource giftDS = FindResource("giftDS") as CollectionViewSource;
 
             giftDS.Source = gifts;
-
+            }
+            finally
+            {
             mainshell.progressIndicator.Visibility = Visibility.Collapsed;
+            }
         }
 
         private void Page_Loaded_1(object sender, RoutedEventArgs e)
