@@ -73,7 +73,16 @@ namespace ZENNOBEX.Module.PromotionModule.GiftFunction
                 string[] arr = this.txtScopeStyles.Text.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
                 string keywordlist = string.Join(";", arr);
 
-                Style[] styles = await App.Controller.Client.GetScopeStyleAsync(App.Controller.MarketID, keywordlist, App.Controller.UserToken);
+                Style[] styles;
+                try
+                {
+                    styles = await App.Controller.Client.GetScopeStyleAsync(App.Controller.MarketID, keywordlist, App.Controller.UserToken);
+                }
+                catch
+                {
+                    popup.SetStopProcessing();
+                    throw;
+                }
 
                 popup.ReturnObject = styles;
                 popup.SetStopProcessing();
