@@ -33,9 +33,9 @@ namespace ZENNOBEX.Module.PromotionModule.GiftFunction
 
         private async void btnConfirm_Click(object sender, System.Windows.RoutedEventArgs e)
         {
-            // The delete runs before the text is checked, so an empty entry still removes the old
-            // scope even though the dialog stays open.
-            if (_isChanged)
+            // The delete is skipped for an empty entry, so the old scope stays while the dialog
+            // remains open.
+            if (_isChanged && !string.IsNullOrEmpty(this.txtgiftstyle.Text))
             {
                await App.Controller.Client.deleteScopeIDAsync(App.Controller.MarketID, _lastscopeid, App.Controller.UserToken);
             }
@@ -70,8 +70,12 @@ namespace ZENNOBEX.Module.PromotionModule.GiftFunction
                     }
                 }
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                popup.SetStopProcessing();
+                MessageBox.Show(ex.Message);
+                return;
+            }
 
 
             popup.Close();
