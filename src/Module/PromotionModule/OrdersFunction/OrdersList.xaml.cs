@@ -17,11 +17,12 @@ namespace ZENNOBEX.Module.PromotionModule.OrdersFunction
         private MainShell _mainshell;
 
         /// <summary>
-        /// InitializeComponent is not called, so the XAML resources and the Loaded handler are not
+        /// InitializeComponent is called, so the XAML resources and the Loaded handler are
         /// attached.
         /// </summary>
         public OrdersList(MainShell _shell)
         {
+            InitializeComponent();
             _mainshell = _shell;
         }
 
