@@ -812,15 +812,25 @@ namespace ZENNOBEX.Module.PromotionModule.PackageFunction
             #endregion
 
             // Disables the button for the duration of the request. On success the page navigates
-            // back; if the call throws, the button stays disabled.
+            // back; if the call throws, a failure message is shown and the button is enabled again.
             btnSave.IsEnabled = false;
-            await App.Controller.Client.SaveCampaignAsync(_channelID, App.Controller.MarketID, _isNew == true ? "Y" : "N", _campaignID, txtName.Text.Trim(), beginTime, endTime, chkActive.IsChecked == true ? "Y" : "N", chkRemind.IsChecked == true ? "Y" : "N",
+            try
+            {
+                await App.Controller.Client.SaveCampaignAsync(_channelID, App.Controller.MarketID, _isNew == true ? "Y" : "N", _campaignID, txtName.Text.Trim(), beginTime, endTime, chkActive.IsChecked == true ? "Y" : "N", chkRemind.IsChecked == true ? "Y" : "N",
                                                         styleGroupAList, matchAmountA, matchQtyA, updatePriceA, updateDiscountA, matchTypeA,
                                                       styleGroupBList, matchAmountB, matchQtyB, updatePriceB, updateDiscountB, matchTypeB,
                                                       styleGroupCList, matchAmountC, matchQtyC, updatePriceC, updateDiscountC, matchTypeC,
                                                       shopList,
                                                       App.Controller.UserToken
                                                       );
+            }
+            catch
+            {
+                String _fail = (String)Application.Current.FindResource("Warnings_Fail");
+                MessageBox.Show(_fail);
+                btnSave.IsEnabled = true;
+                return;
+            }
 
             String _warning = (String)Application.Current.FindResource("Warnings_Success");
             MessageBox.Show(_warning);
@@ -836,8 +846,7 @@ namespace ZENNOBEX.Module.PromotionModule.PackageFunction
             try
             {
                 // Save is async void, so only exceptions thrown before its first await reach this
-                // catch; a failure inside SaveCampaignAsync or anything after it is not caught
-                // here.
+                // catch; a failure inside SaveCampaignAsync is handled within Save itself.
                 Save();
             }
             catch
