@@ -134,16 +134,16 @@ namespace ZENNOBEX.Module.PromotionModule.XXXMYFunction
                 excludeItems.Visibility = Visibility.Visible;
             }
             // Stored dates are China time (UTC+8). This shifts them into local time for display:
-            // at UTC+1, 10:00 becomes 03:00. Only whole hours of the base offset are used, so
-            // half-hour zones and daylight saving are not reflected.
+            // at UTC+1, 10:00 becomes 03:00. The local offset in force on each date is used, so
+            // half-hour zones and daylight saving are reflected.
             TimeZoneInfo tz = TimeZoneInfo.Local;
-            int offSetTime = tz.BaseUtcOffset.Hours;
+            double offSetTime = tz.BaseUtcOffset.TotalHours;
             DateTime startTime=xxxmy.FromDate;
             DateTime endTime=xxxmy.ToDate;
             if (offSetTime != 8) //Not Chian Std Time
             {
-                DateTime beginTimeInZone = startTime.AddHours(-8).AddHours(offSetTime);
-                DateTime endTimeInZone = endTime.AddHours(-8).AddHours(offSetTime);
+                DateTime beginTimeInZone = startTime.AddHours(-8).Add(tz.GetUtcOffset(startTime));
+                DateTime endTimeInZone = endTime.AddHours(-8).Add(tz.GetUtcOffset(endTime));
                 this.DatePickerFrom2.DateTime = beginTimeInZone;
                 this.DatePickerTo2.DateTime = endTimeInZone;
             }
@@ -285,14 +285,14 @@ namespace ZENNOBEX.Module.PromotionModule.XXXMYFunction
             DateTime startTime = DatePickerFrom2.DateTime;
             DateTime endTime = DatePickerTo2.DateTime;
             TimeZoneInfo localTZ = TimeZoneInfo.Local;
-            int offSetTime = localTZ.BaseUtcOffset.Hours;
+            double offSetTime = localTZ.BaseUtcOffset.TotalHours;
             // The inverse of the shift in Bind: at UTC+1, 03:00 becomes 10:00 China time. The user
             // must confirm both the local and the China values, and Cancel aborts the save.
             if (offSetTime != 8) //Not Chian Std Time
             {
                 //初始化时间为中国标准时间
-                DateTime beginTimeInChina = startTime.AddHours(-offSetTime).AddHours(8);
-                DateTime endTimeInChina = endTime.AddHours(-offSetTime).AddHours(8);
+                DateTime beginTimeInChina = startTime.AddHours(-localTZ.GetUtcOffset(startTime).TotalHours).AddHours(8);
+                DateTime endTimeInChina = endTime.AddHours(-localTZ.GetUtcOffset(endTime).TotalHours).AddHours(8);
                 if (MessageBox.Show((String)Application.Current.FindResource("EditGift_DateTimeConfirmPart1") + startTime.ToString()
                     + (String)Application.Current.FindResource("EditGift_DateTimeConfirmPart2") + beginTimeInChina.ToString()
                     + (String)Application.Current.FindResource("EditGift_DateTimeConfirmPart3") + endTime.ToString()
