@@ -140,9 +140,11 @@ namespace ZENNOBEX.Module.RefundModule
                         }
                         else
                         {
-                            // Cancelling returns early, so the progress ring stays as it was and
-                            // the toolbar stays disabled.
+                            // Cancelling returns early, so the progress ring is hidden and the
+                            // toolbar is turned back on here.
                             this.spitems.Visibility = Visibility.Collapsed;
+                            this.progressRingDetail.Visibility = Visibility.Collapsed;
+                            this.TooBar.IsEnabled = true;
                             return;
                         }
                     }
