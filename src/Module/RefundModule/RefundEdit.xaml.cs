@@ -591,12 +591,11 @@ namespace ZENNOBEX.Module.RefundModule
             string input = string.Empty;
             if (!string.IsNullOrEmpty(SkuInput.Text))
             {
-                if (SkuInput.Text.Length > 12)
+                if (SkuInput.Text.Trim().Length > 14)
                 {
-                    // A scanned code longer than 12 characters is cut down to a 12-character key:
+                    // A scanned code longer than 14 characters is cut down to a 12-character key:
                     // characters 0–7 and then 11–14. For example, "ABCDEFGHxyzIJKL" becomes
-                    // "ABCDEFGHIJKL". Input of 12 to 14 characters throws here, because the second
-                    // Substring runs past the end.
+                    // "ABCDEFGHIJKL". Shorter input is used as it is.
                     input = SkuInput.Text.Trim().Substring(0, 8) + SkuInput.Text.Trim().Substring(11, 4);
                 }
                 else
