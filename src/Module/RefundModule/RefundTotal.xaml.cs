@@ -68,23 +68,32 @@ namespace ZENNOBEX.Module.RefundModule
                 App.Controller.PosID = "789";
             }
             // The summary query uses only the two dates and MarketID; PosID is not passed here.
-            DataSet ds = await App.Controller.RefundPos.SearchRefundTotalAsync(datefrom, dateto, App.Controller.MarketID);
-            List<EOEntity.ReFundTotal> RTList = new List<EOEntity.ReFundTotal>();
-            // Only the first table is read, and each row must hold Returnday, Counttxnt and
-            // TotalAmnt, or Convert throws inside this async void method and the progress bar
-            // stays visible.
-            foreach (DataRow drow in ds.Tables[0].Rows)
+            try
             {
-                EOEntity.ReFundTotal RT = new EOEntity.ReFundTotal();
-                RT.Date = Convert.ToDateTime(drow["Returnday"]);
-                RT.Count = Convert.ToInt32(drow["Counttxnt"]);
-                RT.Amount = Convert.ToDecimal(drow["TotalAmnt"]);
-                RTList.Add(RT);
+                DataSet ds = await App.Controller.RefundPos.SearchRefundTotalAsync(datefrom, dateto, App.Controller.MarketID);
+                List<EOEntity.ReFundTotal> RTList = new List<EOEntity.ReFundTotal>();
+                // Only the first table is read, and each row must hold Returnday, Counttxnt and
+                // TotalAmnt, or Convert throws; the error is shown and the progress bar is hidden.
+                foreach (DataRow drow in ds.Tables[0].Rows)
+                {
+                    EOEntity.ReFundTotal RT = new EOEntity.ReFundTotal();
+                    RT.Date = Convert.ToDateTime(drow["Returnday"]);
+                    RT.Count = Convert.ToInt32(drow["Counttxnt"]);
+                    RT.Amount = Convert.ToDecimal(drow["TotalAmnt"]);
+                    RTList.Add(RT);
+                }
+                // A new array is assigned on each call, so every search replaces the whole list rather
+                // than adding to it.
+                RefunTotalDS.Source = RTList.ToArray();
             }
-            // A new array is assigned on each call, so every search replaces the whole list rather
-            // than adding to it.
-            RefunTotalDS.Source = RTList.ToArray();
-            this.progressIndicator.Visibility = Visibility.Hidden;
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                this.progressIndicator.Visibility = Visibility.Hidden;
+            }
         }
 
         /// <summary>
@@ -175,8 +184,12 @@ namespace ZENNOBEX.Module.RefundModule
             }
             if (e.Key == Key.F5)
             {
-                // Unlike the Search button, F5 reads both picker values without a null check, so a
-                // cleared picker throws here.
+                // Like the Search button, F5 binds only when both pickers hold a date.
+                if (FroDate.SelectedDate == null || ToDate.SelectedDate == null)
+                {
+                    MessageBox.Show("日期不能为空");
+                    return;
+                }
                 this.Bind(FroDate.SelectedDate.Value, ToDate.SelectedDate.Value);
             }
             if (e.Key == Key.F6)
