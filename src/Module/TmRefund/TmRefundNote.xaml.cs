@@ -37,11 +37,21 @@ namespace ZENNOBEX.Module.TmRefund
             // Clearing the list first means stale messages are not shown while the request is
             // pending.
             msglist.ItemsSource = null;
-            // A refund id that is not numeric makes long.Parse throw here, and the busy indicator
-            // started above is then never stopped.
-            ZENNOBEX.EOService.RefundMessage[] remsg = await App.Controller.Client.GetRefundMessageDomainsAsync(App.Controller.UserToken, long.Parse(refundid));
-            msglist.ItemsSource = remsg;
-            ms.SetStopProcessing();
+            try
+            {
+                // A refund id that is not numeric makes long.Parse throw here; the error is shown
+                // and the busy indicator started above is still stopped.
+                ZENNOBEX.EOService.RefundMessage[] remsg = await App.Controller.Client.GetRefundMessageDomainsAsync(App.Controller.UserToken, long.Parse(refundid));
+                msglist.ItemsSource = remsg;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                ms.SetStopProcessing();
+            }
         }
 
         /// <summary>
