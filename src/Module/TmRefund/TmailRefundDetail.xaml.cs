@@ -404,9 +404,9 @@ namespace ZENNOBEX.Module.TmRefund
         /// <summary>
         /// One shared button per row whose caption and handler depend on the page status. "1" means
         /// agree to the application, "3" means confirm receipt, "12" means confirm shipping, and
-        /// any other status hides it. Handlers are attached with +=, so if Loaded fires again for
-        /// the same button, for example after being re-shown, the handler is attached twice and
-        /// runs twice per click.
+        /// any other status hides it. Each handler is removed before it is attached with +=, so if
+        /// Loaded fires again for the same button, for example after being re-shown, the handler
+        /// still runs once per click.
         /// </summary>
         private void agree_Loaded(object sender, RoutedEventArgs e)
         {
@@ -414,16 +414,19 @@ namespace ZENNOBEX.Module.TmRefund
             if (!string.IsNullOrEmpty(statue) && statue == "1")
             {
                 btn.Content = "同意申请";
+                btn.Click -= new RoutedEventHandler(agree_Click);
                 btn.Click += new RoutedEventHandler(agree_Click);
             }
             else if (!string.IsNullOrEmpty(statue) && statue == "3")
             {
                 btn.Content = "确认收货";
+                btn.Click -= new RoutedEventHandler(current_Click);
                 btn.Click += new RoutedEventHandler(current_Click);
             }
             else if (!string.IsNullOrEmpty(statue) && statue == "12")
             {
                 btn.Content = "确认发货";
+                btn.Click -= new RoutedEventHandler(sendGoods_Click);
                 btn.Click += new RoutedEventHandler(sendGoods_Click);
 
             }
@@ -500,11 +503,13 @@ namespace ZENNOBEX.Module.TmRefund
             if (!string.IsNullOrEmpty(statue) && statue == "1")
             {
                 btn.Content = "拒绝申请";
+                btn.Click -= new RoutedEventHandler(reject_Click);
                 btn.Click += new RoutedEventHandler(reject_Click);
             }
             else if (!string.IsNullOrEmpty(statue) && statue == "3")
             {
                 btn.Content = "拒绝收货";
+                btn.Click -= new RoutedEventHandler(rejectgood_Click);
                 btn.Click += new RoutedEventHandler(rejectgood_Click);
             }
             else
