@@ -81,8 +81,13 @@ namespace ZENNOBEX.UControl
                     _category.ChannelID = _channelID;
                     _category.TabPageID = _tabPageID;
                 }
-                // Edits to an existing category return the original object; its Name and SortID
-                // are not updated here.
+                else
+                {
+                    _category.Name = categoryName;
+                    _category.SortID = sortID;
+                }
+                // Edits to an existing category return the original object with its Name and
+                // SortID updated.
                 _window.ReturnObject = _category;
                 _window.Close();
             }
