@@ -236,7 +236,8 @@ namespace ZENNOBEX.UControl
                 // Reset, so the next file's first rebind does not try to remove this row again.
                 this._processPhotoDetail = null;
             }
-            this._showPhotoDetails = null;
+            this._showPhotoDetails = new List<PhotoDetail>();
+            this._curPhotoDetails = new List<PhotoDetail>();
 
             MessageBox.Show("Done");
         }
