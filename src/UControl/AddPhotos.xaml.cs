@@ -67,14 +67,14 @@ namespace ZENNOBEX.UControl
         private void AddMouseOver_Click(object sender, RoutedEventArgs e)
         {
             string addway = "MouseOver";
-            // The mouse-over and default paths overwrite cutmode, so a later angle click in the
-            // same control compares against "Default" and takes the half-body branch.
-            cutmode = "Default";
+            // The mouse-over and default paths pass a "Default" cut mode without changing the
+            // location's own cut mode.
+            string addcutmode = "Default";
             cutangle = "Default";
             PopupWindow popup = new PopupWindow();
             // targetlocation is still empty here unless an angle button was clicked earlier, in
             // which case the previous angle's value is passed.
-            AddPhotosEdit control = new AddPhotosEdit(popup, addway, stylelist, packageID, targetlocation, orilocation, gender, spepath, cutmode, cutangle);
+            AddPhotosEdit control = new AddPhotosEdit(popup, addway, stylelist, packageID, targetlocation, orilocation, gender, spepath, addcutmode, cutangle);
             popup.SetContent(control, "添加原图");
             popup.ShowDialog();
         }
@@ -82,12 +82,12 @@ namespace ZENNOBEX.UControl
         private void AddDefaultPhoto_Click(object sender, RoutedEventArgs e)
         {
             string addway = "defaultphoto";
-            cutmode = "Default";
+            string addcutmode = "Default";
             cutangle = "Default";
             PopupWindow popup = new PopupWindow();
             // For default photos the original location is passed as both target and source
             // location.
-            AddPhotosEdit control = new AddPhotosEdit(popup, addway, stylelist, packageID, orilocation, orilocation, gender, spepath, cutmode, cutangle);
+            AddPhotosEdit control = new AddPhotosEdit(popup, addway, stylelist, packageID, orilocation, orilocation, gender, spepath, addcutmode, cutangle);
             popup.SetContent(control, "默认添加");
             popup.ShowDialog();
         }
