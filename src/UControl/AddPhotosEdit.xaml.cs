@@ -131,12 +131,19 @@ namespace ZENNOBEX.UControl
             System.Windows.Data.CollectionViewSource ColorGroupsDS = this.FindResource("ColorGroupsDS") as System.Windows.Data.CollectionViewSource;
             // A null reply is replaced by an empty array so the list binds to nothing instead of
             // keeping stale data.
-            Style[] StyleItems = await App.Controller.Client.GetProductImageAsync(fullid, App.Controller.UserToken);
-            if (StyleItems == null)
+            try
             {
-                StyleItems = new Style[] { };
+                Style[] StyleItems = await App.Controller.Client.GetProductImageAsync(fullid, App.Controller.UserToken);
+                if (StyleItems == null)
+                {
+                    StyleItems = new Style[] { };
+                }
+                ColorGroupsDS.Source = StyleItems;
             }
-            ColorGroupsDS.Source = StyleItems;
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             pop.SetStopProcessing();
         }
         public async void Bind()
@@ -144,7 +151,15 @@ namespace ZENNOBEX.UControl
             pop.SetStartProcessing();
             System.Windows.Data.CollectionViewSource ColorGroupsDS = this.FindResource("ColorGroupsDS") as System.Windows.Data.CollectionViewSource;
 
-            Style[] StyleItems = await App.Controller.Client.GetPhotosStyleAsync(App.Controller.MarketID,gender, stylelist, targetlocation, mode, phototype, App.Controller.UserToken);
+            Style[] StyleItems = null;
+            try
+            {
+                StyleItems = await App.Controller.Client.GetPhotosStyleAsync(App.Controller.MarketID,gender, stylelist, targetlocation, mode, phototype, App.Controller.UserToken);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
 
             if (StyleItems == null)
             {
@@ -349,23 +364,23 @@ namespace ZENNOBEX.UControl
                     return;
                 }
             }
-            catch
+            catch (Exception ex)
             {
                 // Every exception in export ends here; the popup stays open with the processing
                 // state cleared.
                 switch (addway)
                 {
                     case "productphoto":
-                        MessageBox.Show("Add ProductPhoto success!");
+                        MessageBox.Show("Add ProductPhoto failed!" + ex.Message);
                         break;
                     case "detail":
-                        MessageBox.Show("Add ProductPhoto success!");
+                        MessageBox.Show("Add ProductPhoto failed!" + ex.Message);
                         break;
                     case "defaultphoto":
-                        MessageBox.Show("Add defaultphoto success!");
+                        MessageBox.Show("Add defaultphoto failed!" + ex.Message);
                         break;
                     case "MouseOver":
-                        MessageBox.Show("Add MouseOver success!");
+                        MessageBox.Show("Add MouseOver failed!" + ex.Message);
                         break;
                 }
                 pop.SetStopProcessing();
@@ -422,6 +437,10 @@ namespace ZENNOBEX.UControl
         {
             Button btn = (Button)sender;
             Color cr = (Color)btn.DataContext;
+            if (cr.FullID.Length < 22)
+            {
+                return;
+            }
             // A full ID splits into a 13-character product ID and an 8-character location starting
             // at offset 14; style is the first 11 characters.
             string location = cr.FullID.Substring(14, 8);
@@ -441,9 +460,16 @@ namespace ZENNOBEX.UControl
                         FileInfo fi = new FileInfo(image);
                         fi.Delete();
                     }
-                    // The list is reloaded so the deleted series disappears; Bind runs without
-                    // being awaited.
-                    Bind();
+                    // The list is reloaded so the deleted series disappears; the reload runs
+                    // without being awaited.
+                    if (showmode == "showproduct")
+                    {
+                        BindProductImge();
+                    }
+                    else
+                    {
+                        Bind();
+                    }
                     MessageBox.Show("删除此系列产品图成功!");
                 }
                 catch (Exception ex)
