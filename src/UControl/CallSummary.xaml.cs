@@ -87,6 +87,8 @@ namespace ZENNOBEX.UControl
             _window.SetStartProcessing();
             btncomplete.IsEnabled = false;
             grdCommands.IsEnabled = false;
+            try
+            {
             // Tags are saved one call each, before the customer is linked and the status changes.
             foreach (int tagid in selectdata)
             { 
@@ -95,6 +97,15 @@ namespace ZENNOBEX.UControl
             await App.Controller.Client.CallRegisterCustomerIDAsync(_CustomerID,_CommunicationID, App.Controller.UserToken);
             // "E" moves the call to its ended status.
             await App.Controller.Client.CallStatusChangeAsync(_CommunicationID, "E", App.Controller.UserToken);
+            }
+            catch (Exception ex)
+            {
+                _window.SetStopProcessing();
+                btncomplete.IsEnabled = true;
+                grdCommands.IsEnabled = true;
+                MessageBox.Show(ex.Message);
+                return;
+            }
            
             _window.SetStopProcessing();
             Stat = true;
@@ -113,6 +124,8 @@ namespace ZENNOBEX.UControl
             _window.SetStartProcessing();
             btncomplete.IsEnabled = false;
             grdCommands.IsEnabled = false;
+            try
+            {
             foreach (int tagid in selectdata)
             {
                 await App.Controller.Client.CallSavePurposeTagAsync(_CommunicationID, tagid, App.Controller.UserToken);
@@ -120,6 +133,15 @@ namespace ZENNOBEX.UControl
             await App.Controller.Client.CallRegisterCustomerIDAsync(_CustomerID, _CommunicationID, App.Controller.UserToken);
             // The follow-up is set 4 hours from local time now.
             await App.Controller.Client.CallStatusContactAgainAsync(_CommunicationID, DateTime.Now.AddHours(4), App.Controller.UserToken);
+            }
+            catch (Exception ex)
+            {
+                _window.SetStopProcessing();
+                btncomplete.IsEnabled = true;
+                grdCommands.IsEnabled = true;
+                MessageBox.Show(ex.Message);
+                return;
+            }
             _window.SetStopProcessing();
             Stat = true;
             MessageBox.Show("通话再联系");
