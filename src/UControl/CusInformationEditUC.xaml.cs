@@ -270,8 +270,13 @@ namespace ZENNOBEX.UControl
                 }
             }
             #endregion
-            // city.SelectedValue must be set here; with no city chosen, ToString is called on null
-            // and throws.
+            if (city.SelectedValue == null)
+            {
+                MessageBox.Show("请选择城市");
+                city.Focus();
+                return;
+            }
+            // city.SelectedValue is set here, as checked above.
             ZENNOBEX.EOService.Process  p = await App.Controller.Client.SaveProfileAsync(customer.CustomerGuid, txtName.Text, txtlastname.Text, gender, txtMobile.Text, txtTelHome1.Text, txtTelHome2.Text, txtTelHome.Text, loginname.Text, txtPostCode.Text, Convert.ToDateTime(brithday.Text), address, city.SelectedValue.ToString(), App.Controller.UserToken);
             if(p.IsError)
             {
