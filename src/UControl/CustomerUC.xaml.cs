@@ -185,6 +185,7 @@ namespace ZENNOBEX.UControl
             {
                 pointdate.Content = _customer.ExpiryDate.ToString("yyyy-MM-dd HH:mm:ss");
             }
+            this.ms.progressIndicator.Visibility = System.Windows.Visibility.Collapsed;
         }
 
         private void UserControl_Loaded(object sender, RoutedEventArgs e)
