@@ -78,7 +78,7 @@ namespace ZENNOBEX.UControl
         }
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
-
+            Bind();
         }
     }
 }
