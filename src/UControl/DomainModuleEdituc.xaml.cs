@@ -51,6 +51,7 @@ namespace ZENNOBEX.UControl
             int col = 0;
             int row = 0;
             int totalRow = 2;
+            int usedCol = 0;
            
 
             foreach (DomainItemData item in domainGroup.Items)
@@ -63,6 +64,7 @@ namespace ZENNOBEX.UControl
                 canvasDomainPannel.Children.Add(u);
                 Canvas.SetLeft(u, (MARGIN * (col + 1)) + (col * SQUARE));
                 Canvas.SetTop(u, (MARGIN * (row + 1)) + (row * SQUARE));
+                usedCol = Math.Max(usedCol, col + item.Col);
 
                 row += item.Row;
                 if (row >= totalRow)
@@ -72,8 +74,8 @@ namespace ZENNOBEX.UControl
                 }
             }
 
-            // The width covers every finished column. For 2 columns: 5×3+2×250=515.
-            canvasDomainPannel.Width = (MARGIN * (col + 1)) + (col * SQUARE);
+            // The width covers every column, including an unfinished last one. For 2 columns: 5×3+2×250=515.
+            canvasDomainPannel.Width = (MARGIN * (usedCol + 1)) + (usedCol * SQUARE);
             // The height is 5×3+2×250×3=1515 pixels, which is three times the two-row grid height.
             canvasDomainPannel.Height = (MARGIN * (totalRow + 1)) + (totalRow * SQUARE * 3);
 
