@@ -37,9 +37,13 @@ namespace ZENNOBEX.UControl
         private async void btnSave_Click(object sender, RoutedEventArgs e)
         {
             ZENNOBEX.EOService.Process errP = new ZENNOBEX.EOService.Process();
-                // decimal.Parse uses the current culture and throws on empty or non-numeric text.
-                // The error is raised inside async void, so nothing is saved.
-                errP = await App.Controller.Client.SaveStyleOriPriceAsync(App.Controller.Brand, _marketID, _styleID, decimal.Parse(this.txtPrice.Text.Trim()), App.Controller.OperatorID, string.Empty, App.Controller.UserToken);
+                // decimal.TryParse uses the current culture; empty or non-numeric text is not saved.
+                decimal price;
+                if (!decimal.TryParse(this.txtPrice.Text.Trim(), out price))
+                {
+                    return;
+                }
+                errP = await App.Controller.Client.SaveStyleOriPriceAsync(App.Controller.Brand, _marketID, _styleID, price, App.Controller.OperatorID, string.Empty, App.Controller.UserToken);
             if (errP.IsError)
             {
                 MessageBox.Show(errP.ErrorDescription);
