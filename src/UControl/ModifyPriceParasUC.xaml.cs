@@ -61,6 +61,8 @@ namespace ZENNOBEX.UControl
         private async void Bind()
         {
             _window.SetStartProcessing();
+            try
+            {
 
             LevelTag[] levelTags = await App.Controller.Client.GetLevelTagAsync(MarketID, LevelID, App.Controller.UserToken);
             System.Windows.Data.CollectionViewSource tagsDS = this.FindResource("levelTagDS") as System.Windows.Data.CollectionViewSource;
@@ -80,9 +82,15 @@ namespace ZENNOBEX.UControl
                 }
             }
             tagsDS.Source = levelTags;
-
-
-            _window.SetStopProcessing();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                _window.SetStopProcessing();
+            }
         }
         /// <summary>
         /// Toggles the clicked tag. When it becomes checked, every other tag is unchecked, so at
@@ -127,14 +135,14 @@ namespace ZENNOBEX.UControl
             }
 
             TimeZoneInfo zone = TimeZoneInfo.Local;
-            // Uses the hour part of the standard offset only. Example: at UTC+1, begin 10:00
+            // Uses the full local offset in effect at each date. Example: at UTC+1, begin 10:00
             // becomes 10 − 1 + 8 = 17:00.
-            int timeOffSets = zone.BaseUtcOffset.Hours;
+            TimeSpan timeOffSets = zone.GetUtcOffset(begin);
             //本地不是东八区时转换为东八区时间
-            if (timeOffSets != 8)
+            if (timeOffSets != TimeSpan.FromHours(8))
             {
-                DateTime convertBegin = begin.AddHours(0 - timeOffSets).AddHours(8);
-                DateTime convertEnd = end.AddHours(0 - timeOffSets).AddHours(8);
+                DateTime convertBegin = begin.Subtract(timeOffSets).AddHours(8);
+                DateTime convertEnd = end.Subtract(zone.GetUtcOffset(end)).AddHours(8);
 
                 string msg = (string)App.Current.FindResource("ModifyPriceParasUC_DateTimeConfirmPart1") + begin.ToString() + (string)App.Current.FindResource("ModifyPriceParasUC_DateTimeConfirmPart2") + convertBegin.ToString() + (string)App.Current.FindResource("ModifyPriceParasUC_DateTimeConfirmPart3") + end.ToString() + (string)App.Current.FindResource("ModifyPriceParasUC_DateTimeConfirmPart4") + convertEnd.ToString() + (string)App.Current.FindResource("ModifyPriceParasUC_DateTimeConfirmPart5");
                 // Cancel stops here, before the price window opens.
