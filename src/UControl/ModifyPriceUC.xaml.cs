@@ -65,8 +65,7 @@ namespace ZENNOBEX.UControl
         /// </summary>
         private async void Bind()
         {
-            // The popup stays in the processing state until the service call returns. If the call
-            // throws, SetStopProcessing is never reached.
+            // The popup stays in the processing state until the service call returns or fails.
             _window.SetStartProcessing();
 
             this.txtBegin.Text = _beginTime.ToString("yyyy-MM-dd HH:mm");
@@ -87,14 +86,23 @@ namespace ZENNOBEX.UControl
 
             // The service builds the rows from the same key values that btnConfirm_Click later
             // sends back with each edited row.
-            var mds = await App.Controller.Client.GenModifyPriceByParasAsync(_brandID, _marketID, _levelID, _parameter, _tagID, _beginTime, _endTime, App.Controller.UserToken);
+            try
+            {
+                var mds = await App.Controller.Client.GenModifyPriceByParasAsync(_brandID, _marketID, _levelID, _parameter, _tagID, _beginTime, _endTime, App.Controller.UserToken);
 
-            var mdDS = this.FindResource("detailDS") as CollectionViewSource;
-            // The rows become the source of the detailDS view. btnConfirm_Click reads the same
-            // source back as a ModifyPriceDetail array.
-            mdDS.Source = mds;
-
-            _window.SetStopProcessing();
+                var mdDS = this.FindResource("detailDS") as CollectionViewSource;
+                // The rows become the source of the detailDS view. btnConfirm_Click reads the same
+                // source back as a ModifyPriceDetail array.
+                mdDS.Source = mds;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                _window.SetStopProcessing();
+            }
         }
 
         /// <summary>
@@ -107,6 +115,8 @@ namespace ZENNOBEX.UControl
             // The cast assumes Bind set the source to an array of ModifyPriceDetail.
             var mds = (ModifyPriceDetail[])mdDS.Source;
 
+            try
+            {
             foreach (ModifyPriceDetail md in mds)
             {
                 // The return value is not checked, so "Done" appears even if the service reports
@@ -115,6 +125,12 @@ namespace ZENNOBEX.UControl
                     _marketID, _levelID, _type, md.StyleID, md.ColorID, md.SizeID, md.ModifyPrice, md.EndModifyPrice, md.Commision, md.EndCommisison,
                     _beginTime, _endTime, App.Controller.LoginName, md.Reason, string.Empty, _tagID, Guid.Empty, false,
                     false, App.Controller.UserToken);
+            }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                return;
             }
 
             MessageBox.Show("Done");
