@@ -40,11 +40,19 @@ namespace ZENNOBEX.UControl
             string[] retStrs = txtStr.Split(new string[] { "\r\n" }, System.StringSplitOptions.RemoveEmptyEntries);
             string keywordList = string.Join(";", retStrs);
 
-            var arr = await App.Controller.Client.GetShopsAsync(keywordList, App.Controller.UserToken);
+            try
+            {
+                var arr = await App.Controller.Client.GetShopsAsync(keywordList, App.Controller.UserToken);
 
-            _window.ReturnObject = arr;
-            _window.SetStopProcessing();
-            _window.Close();
+                _window.ReturnObject = arr;
+                _window.SetStopProcessing();
+                _window.Close();
+            }
+            catch (System.Exception ex)
+            {
+                _window.SetStopProcessing();
+                MessageBox.Show(ex.Message);
+            }
         }
 
         #endregion
