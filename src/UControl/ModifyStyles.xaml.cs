@@ -58,19 +58,28 @@ namespace ZENNOBEX.UControl
 
             // The labels are set again here to match the mode. The lookup is scoped to the current
             // market.
-            if (!this.IncludedColor)
+            try
             {
-                excludecolorlabel.Visibility = Visibility.Visible;
-                includecolorlabel.Visibility = Visibility.Collapsed;
-                var arr = await App.Controller.Client.GetStylesAsync(App.Controller.MarketID, keywordList, App.Controller.UserToken);
-                _window.ReturnObject = arr;
+                if (!this.IncludedColor)
+                {
+                    excludecolorlabel.Visibility = Visibility.Visible;
+                    includecolorlabel.Visibility = Visibility.Collapsed;
+                    var arr = await App.Controller.Client.GetStylesAsync(App.Controller.MarketID, keywordList, App.Controller.UserToken);
+                    _window.ReturnObject = arr;
+                }
+                else
+                {
+                    excludecolorlabel.Visibility = Visibility.Collapsed;
+                    includecolorlabel.Visibility = Visibility.Visible;
+                    var arr = await App.Controller.Client.GetStyleColorsAsync(App.Controller.MarketID, keywordList, App.Controller.UserToken);
+                    _window.ReturnObject = arr;
+                }
             }
-            else
+            catch (Exception ex)
             {
-                excludecolorlabel.Visibility = Visibility.Collapsed;
-                includecolorlabel.Visibility = Visibility.Visible;
-                var arr = await App.Controller.Client.GetStyleColorsAsync(App.Controller.MarketID, keywordList, App.Controller.UserToken);
-                _window.ReturnObject = arr;
+                _window.SetStopProcessing();
+                MessageBox.Show(ex.Message);
+                return;
             }
 
             _window.SetStopProcessing();
