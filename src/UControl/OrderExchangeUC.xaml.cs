@@ -136,7 +136,7 @@ namespace ZENNOBEX.UControl
 
                     // Only the first successful add supplies the id; later results do not
                     // overwrite it.
-                    if (string.IsNullOrWhiteSpace(this._cashBalanceID))
+                    if (rtn.Key == 0 && string.IsNullOrWhiteSpace(this._cashBalanceID))
                     {
                         this._cashBalanceID = rtn.Value;
                     }
