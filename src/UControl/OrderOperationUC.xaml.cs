@@ -287,6 +287,14 @@ namespace ZENNOBEX.UControl
 
                     //参数
                     OrderOperationArgument argumnet = (OrderOperationArgument)stackP.DataContext;
+                    if (ZENNOBEX.Common.Common.GetChildObject<Control>(stackP, "customControl") == null)
+                    {
+                        process.ErrorID = -1;
+                        process.ErrorDescription = "输入的{" + argumnet.Name + "}有误！";
+                        disProcess.Add(process);
+                        processCls.Source = disProcess.ToArray();
+                        break;
+                    }
 
                     switch (argumnet.Type)
                     {
@@ -314,7 +322,7 @@ namespace ZENNOBEX.UControl
                             }
                             // The date is sent in invariant yyyy-MM-dd form, whatever the display
                             // culture is.
-                            string strDate = datePicker.SelectedDate.Value.ToString("yyyy-MM-dd");
+                            string strDate = datePicker.SelectedDate.Value.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture);
                             notes += strDate.Trim() + "splitchar";
                             break;
                         case 4:     //double
@@ -598,7 +606,7 @@ namespace ZENNOBEX.UControl
                     newTxt.Height = 120;
                     newTxt.TextWrapping = TextWrapping.Wrap;
                     //买款时默认值 pm需求
-                    if (argumnet.CommandID == 6071) {
+                    if (argumnet.CommandID == 6071 && this._orderDetails != null) {
                         StringBuilder txt = new StringBuilder();
                         foreach (OrderDetail item in this._orderDetails)
                         {
