@@ -204,11 +204,16 @@ namespace ZENNOBEX.UControl
         }
 
         /// <summary>
-        /// Implements IRefresh. It always reloads orders, even in refund mode, where
-        /// _primaryOrderID is null.
+        /// Implements IRefresh. In refund mode it rebinds the cached refund; otherwise it reloads
+        /// orders.
         /// </summary>
         public void Refresh()
         {
+            if (_isRefund)
+            {
+                BindRefund(_refund, _date, _isEnlarge);
+                return;
+            }
             _orderHeaders = App.Controller.Client.GetOrderAndRelativeOrders(_primaryOrderID, App.Controller.Language, App.Controller.UserToken);
             BindOrders(_orderHeaders, _primaryOrderID);
         }
