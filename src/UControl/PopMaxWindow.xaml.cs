@@ -22,8 +22,8 @@ namespace ZENNOBEX.UControl
             // The window is sized to the primary screen's working area and placed at the origin
             // instead of being maximized, so the taskbar stays uncovered. Keeping the state Normal
             // keeps these bounds in force.
-            this. Width = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width;
-            this.Height = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height;
+            this. Width = SystemParameters.WorkArea.Width;
+            this.Height = SystemParameters.WorkArea.Height;
             this.Left = 0;
             this.Top = 0;
             this.WindowState = System.Windows.WindowState.Normal;
