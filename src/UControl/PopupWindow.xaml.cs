@@ -23,8 +23,8 @@ namespace ZENNOBEX.UControl
             InitializeComponent();
             // The window fills the primary screen's working area from the top-left corner rather
             // than being maximized, so the taskbar remains visible.
-            this. Width = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width;
-            this.Height = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height;
+            this. Width = SystemParameters.WorkArea.Width;
+            this.Height = SystemParameters.WorkArea.Height;
             this.Left = 0;
             this.Top = 0;
             this.WindowState = System.Windows.WindowState.Normal;
