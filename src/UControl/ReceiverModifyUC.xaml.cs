@@ -152,8 +152,8 @@ namespace ZENNOBEX.UControl
                     txtAddress.SelectAll();
                     return;
                 }
-                // A city must be chosen for domestic orders; outside this block the cast and ID
-                // read below run with no such check.
+                // A city must be chosen for domestic orders; the cast below checks again for
+                // all other orders.
                 if (cmbCity.SelectedValue == null)
                 {
                     MessageBox.Show("请选择正确的城市");
@@ -163,9 +163,13 @@ namespace ZENNOBEX.UControl
             }
 			
             // SelectedValue holds the whole ComboBoxList item here, which the city handler also
-            // relies on; if no city is selected on a non-domestic order, cmbCitySelectItem.ID
-            // below throws.
+            // relies on; saving stops if no city is selected.
             ComboBoxList cmbCitySelectItem = (ComboBoxList)cmbCity.SelectedValue;
+            if (cmbCitySelectItem == null)
+            {
+                MessageBox.Show("请选择正确的城市");
+                return;
+            }
             string shopID = string.Empty;
             // Pickup-shop receivers must pick a shop from the district box; its Name carries the
             // shop ID and is sent alongside the district ID.
