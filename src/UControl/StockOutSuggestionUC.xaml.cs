@@ -60,6 +60,8 @@ namespace ZENNOBEX.UControl
         {
             // The processing state covers all the service calls up to SetStopProcessing.
             this._window.SetStartProcessing();
+            try
+            {
             OrderDetail orderDetail = await App.Controller.Client.GetOrderItemInfoAsync(App.Controller.MarketID, this._orderID, this._skuID, App.Controller.UserToken);
             labProductName.Text = orderDetail.Sku.DisplayName;            
             labSkuID.Text = orderDetail.SkuID; 
@@ -156,7 +158,15 @@ namespace ZENNOBEX.UControl
                 labdelivery.Visibility = System.Windows.Visibility.Visible;
                 svcon.Visibility = System.Windows.Visibility.Collapsed;
             }
-            this._window.SetStopProcessing();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                this._window.SetStopProcessing();
+            }
         }
         #endregion
 
@@ -202,6 +212,7 @@ namespace ZENNOBEX.UControl
             string styleid = btn.Tag as string;
             // Keeps the size currently selected. The clicked style then becomes the one that later
             // size changes filter on.
+            if (drpSize.SelectedItem == null) return;
             System.Collections.Generic.KeyValuePair<string, string> value = (System.Collections.Generic.KeyValuePair<string, string>)drpSize.SelectedItem;
             _styleID = styleid ;
             labOnhandStyle.Content = _styleID;
