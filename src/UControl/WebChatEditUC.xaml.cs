@@ -832,7 +832,7 @@ namespace ZENNOBEX.UControl
             if (!string.IsNullOrEmpty(detail.Message))
             {
                 bw.NavigateToString(@"<html><head><meta http-equiv=""Content-Type"" content=""text/html; charset=utf-8""></head><body style=""background:#ececec;font-size:12px; "" >"
-                    + "<span style=\"margin-top:-5px;\">" + detail.Message + "</span></body></html>");
+                    + "<span style=\"margin-top:-5px;\">" + BuildMessageHtml(detail.Message) + "</span></body></html>");
 
                 //试着调整webbrowser动态宽度
                 string reg = "<img (.*?) />";
@@ -857,6 +857,20 @@ namespace ZENNOBEX.UControl
             {
                 bw.Visibility = Visibility.Collapsed;
             }
+        }
+
+        private static string BuildMessageHtml(string message)
+        {
+            StringBuilder sb = new StringBuilder();
+            int last = 0;
+            for (Match m = Regex.Match(message, "<img src=(.+?) />"); m.Success; m = m.NextMatch())
+            {
+                sb.Append(System.Net.WebUtility.HtmlEncode(message.Substring(last, m.Index - last)));
+                sb.Append("<img src=\"").Append(System.Net.WebUtility.HtmlEncode(m.Groups[1].Value.Replace("\"", "").Trim())).Append("\" />");
+                last = m.Index + m.Length;
+            }
+            sb.Append(System.Net.WebUtility.HtmlEncode(message.Substring(last)));
+            return sb.ToString();
         }
 
         private void txtEdit_TextChanged(object sender, TextChangedEventArgs e)
