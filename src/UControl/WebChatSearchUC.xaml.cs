@@ -61,7 +61,17 @@ namespace ZENNOBEX.UControl
                 customersDS.Source = null;
                 DispatcherHelper.DoEvents();
             }
-            Customer[] customers = await App.Controller.Client.SearchCustomerAsync(keyword, string.Empty, App.Controller.OperatorID.ToString(), App.Controller.GetAddressIP, App.Controller.UserToken);
+            Customer[] customers;
+            try
+            {
+                customers = await App.Controller.Client.SearchCustomerAsync(keyword, string.Empty, App.Controller.OperatorID.ToString(), App.Controller.GetAddressIP, App.Controller.UserToken);
+            }
+            catch (Exception ex)
+            {
+                _mainShell.progressIndicator.Visibility = Visibility.Hidden;
+                MessageBox.Show(ex.Message);
+                return;
+            }
             customersDS.Source = customers;
 
             _mainShell.progressIndicator.Visibility = Visibility.Hidden;
@@ -82,6 +92,8 @@ namespace ZENNOBEX.UControl
                     _mainShell.HideRightPannel();
                     DispatcherHelper.DoEvents();
 
+                    try
+                    {
                     // The search row is used only for its CustomerGuid, and the full record is
                     // fetched again here.
                     Customer customer = await App.Controller.Client.GetCustomerAsync(itemcus.CustomerGuid.ToString(), App.Controller.MarketID, App.Controller.UserToken);
@@ -92,6 +104,11 @@ namespace ZENNOBEX.UControl
                     OrderHeader[] _selectedOrders = await App.Controller.Client.GetOrderHeadersByCustomerIDAsync(itemcus.CustomerGuid, App.Controller.UserToken);
                     CollectionViewSource orderHeaderDS = this.FindResource("orderHeaderDS") as CollectionViewSource;
                     orderHeaderDS.Source = _selectedOrders;
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
                     _mainShell.progressIndicator.Visibility = Visibility.Hidden;
 
 
@@ -123,10 +140,17 @@ namespace ZENNOBEX.UControl
                     _mainShell.progressIndicator.Visibility = Visibility.Visible;
                     _mainShell.HideRightPannel();
                     DispatcherHelper.DoEvents();
+                    try
+                    {
                     OrderHeader[] orderHeaders = await App.Controller.Client.GetOrderAndRelativeOrdersAsync(orderID, App.Controller.Language, App.Controller.UserToken);
                     // The clicked orderID is passed alongside the list because the service also
                     // returns the related orders.
                     _mainShell.ShowRightPannel(new OrdersUC(orderHeaders, orderID, true), "订单信息");
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
                     _mainShell.progressIndicator.Visibility = Visibility.Hidden;
                 }
             }
