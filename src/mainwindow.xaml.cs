@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Runtime.InteropServices;
 using MahApps.Metro.Controls;
 using EOEntity;
 using ZENNOBEX.Module.PromotionModule.PremiumFunction;
@@ -631,21 +632,11 @@ namespace ZENNOBEX
                                  };
             //第一组数据内容
             MenuItem item1 = new MenuItem() { ItemID = "000010", };
-            // Both encodings are fetched by name. On .NET Framework these code pages are built in,
-            // so GetEncoding does not need a provider registration.
-            Encoding big5 = Encoding.GetEncoding("big5");
-            Encoding gb2312 = Encoding.GetEncoding("gb2312");
             //大陆合并简体用简体转繁体
             if (App.Controller.LangID == 1)
             {
-                //让我先拿到gb2312的二进制字节数组
-                byte[] gbb = gb2312.GetBytes((string)Application.Current.FindResource("MainWindow_Item1"));
-                // Encoding.Convert maps the gb2312 bytes to big5 bytes. Characters with no big5
-                // equivalent become the encoder's replacement character rather than raising an
-                // error.
-                byte[] big5b = Encoding.Convert(gb2312, big5, gbb);
-                //最后才是利用big5的编码获取 字符串编码时的 原始字节数组的原意 也就是原始文本了..
-                string tempStr = big5.GetString(big5b);
+                //利用系统的区域映射把简体文本转换为繁体文本
+                string tempStr = ToTraditional((string)Application.Current.FindResource("MainWindow_Item1"));
                 item1.ItemName = tempStr;
 
             }
@@ -1084,6 +1075,17 @@ namespace ZENNOBEX
                     subItem.Cancel = subItem.FunctionRight ? "N" : "Y";
                 }
             }
+        }
+
+        [DllImport("kernel32.dll", CharSet = CharSet.Unicode, EntryPoint = "LCMapStringW")]
+        private static extern int LCMapString(int locale, int dwMapFlags, string lpSrcStr, int cchSrc, [Out] char[] lpDestStr, int cchDest);
+
+        private static string ToTraditional(string source)
+        {
+            if (string.IsNullOrEmpty(source)) return source;
+            char[] buffer = new char[source.Length];
+            int len = LCMapString(0x0804, 0x04000000, source, source.Length, buffer, buffer.Length);
+            return len > 0 ? new string(buffer, 0, len) : source;
         }
 
         private void MetroWindow_Loaded(object sender, RoutedEventArgs e)
