@@ -279,10 +279,9 @@ namespace ZENNOBEX.Module.RefundModule
             {
                 if (txtSkuInput.Text != null && txtSkuInput.Text != "")
                 {
-                    // A scanned code longer than 12 characters is cut down to characters 0–7 plus
-                    // characters 11–14, so it must be at least 15 characters long. Shorter input
-                    // is used as typed, after trimming.
-                    if (txtSkuInput.Text.Length > 12)
+                    // A scanned code longer than 14 characters is cut down to characters 0–7 plus
+                    // characters 11–14. Shorter input is used as typed, after trimming.
+                    if (txtSkuInput.Text.Trim().Length > 14)
                     {
                         sku = txtSkuInput.Text.Trim().Substring(0, 8) + txtSkuInput.Text.Trim().Substring(11, 4);//SKU截取
                     }
