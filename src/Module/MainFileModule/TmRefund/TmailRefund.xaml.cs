@@ -434,18 +434,21 @@ namespace ZENNOBEX.Module.MainFileModule.TmRefund
             // other status leaves the button with no click handler.
             if (ss != null && ss.Length > 0 && ss[0].Status == "1")
             {
-                // The handler is attached each time Loaded fires, so a container that loads more
-                // than once runs the handler more than once per click.
+                // The handler is removed before it is attached, so a container that loads more
+                // than once still runs it once per click.
+                btnGenerateRefunOrder.Click -= createOrder_Click;
                 btnGenerateRefunOrder.Click += createOrder_Click;
             }
             else if (ss != null && ss.Length > 0 && ss[0].Status == "3")
             {
                 btnGenerateRefunOrder.Content = "确认收货";
+                btnGenerateRefunOrder.Click -= GotoAgreeGoods;
                 btnGenerateRefunOrder.Click += GotoAgreeGoods;
             }
             else if (ss != null && ss.Length > 0 && ss[0].Status == "12")
             {
                 btnGenerateRefunOrder.Content = "确认发货";
+                btnGenerateRefunOrder.Click -= SendGoods;
                 btnGenerateRefunOrder.Click += SendGoods;
             }
         }
