@@ -1588,9 +1588,12 @@ namespace ZENNOBEX.Module.MainFileModule.NewCatelog
                             for (int o = 0; o < newoptionsite.Length; o++)
                             {
                                 OptionOfSite op = newoptionsite[o];
-                                // Every option of a text target is cleared before the mapped one
-                                // is written.
-                                properties[i].Options[o].Value = string.Empty;
+                                // Only the mapped option is cleared before its new value is
+                                // written, so values set by earlier links stay.
+                                if (op.OptionId == item.POptn)
+                                {
+                                    properties[i].Options[o].Value = string.Empty;
+                                }
                                 if (op.Propertytype == 2)
                                 {
                                     if (op.OptionId == item.POptn)
