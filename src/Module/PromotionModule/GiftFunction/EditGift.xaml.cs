@@ -74,9 +74,9 @@ namespace ZENNOBEX.Module.PromotionModule.GiftFunction
 
                     //新的时段显示
                     TimeZoneInfo localTZ = TimeZoneInfo.Local;
-                    // Only the whole-hour part of the base offset is used, so minutes and daylight
-                    // saving are ignored; a +5:30 zone counts as 5.
-                    int offSetTime = localTZ.BaseUtcOffset.Hours;
+                    // The local offset in force on each date is used, so minutes and daylight
+                    // saving are reflected; a +5:30 zone counts as 5.5.
+                    double offSetTime = localTZ.BaseUtcOffset.TotalHours;
 
                     DateTime startTime = gift.FromDate;
                     DateTime endTime = gift.ToDate;
@@ -85,8 +85,8 @@ namespace ZENNOBEX.Module.PromotionModule.GiftFunction
                     // into local time for display. Example: at UTC+9, 10:00 stored shows as 11:00.
                     if(offSetTime!=8)
                     {
-                        DateTime beginTimeLocal = startTime.AddHours(-8).AddHours(offSetTime);
-                        DateTime endTimeLocal = endTime.AddHours(-8).AddHours(offSetTime);
+                        DateTime beginTimeLocal = startTime.AddHours(-8).Add(localTZ.GetUtcOffset(startTime));
+                        DateTime endTimeLocal = endTime.AddHours(-8).Add(localTZ.GetUtcOffset(endTime));
                         startTime = beginTimeLocal;
                         endTime = endTimeLocal;
                     }
@@ -328,15 +328,15 @@ namespace ZENNOBEX.Module.PromotionModule.GiftFunction
 
 
             TimeZoneInfo localTZ = TimeZoneInfo.Local;
-            int offSetTime = localTZ.BaseUtcOffset.Hours;
+            double offSetTime = localTZ.BaseUtcOffset.TotalHours;
 
             // This reverses the shift made in Bind, converting local input to China time. Example:
             // 11:00 at UTC+9 is saved as 10:00. The user must confirm the converted times, and
             // Cancel aborts without saving.
             if (offSetTime != 8)
             {
-                DateTime beginTimeInChina = startTime.AddHours(0 - offSetTime).AddHours(8);
-                DateTime endTimeInChina = endTime.AddHours(0 - offSetTime).AddHours(8);
+                DateTime beginTimeInChina = startTime.AddHours(-localTZ.GetUtcOffset(startTime).TotalHours).AddHours(8);
+                DateTime endTimeInChina = endTime.AddHours(-localTZ.GetUtcOffset(endTime).TotalHours).AddHours(8);
 
                 if (MessageBox.Show((string)Application.Current.FindResource("EditGift_DateTimeConfirmPart1") + startTime.ToString() + (string)Application.Current.FindResource("EditGift_DateTimeConfirmPart2") + beginTimeInChina.ToString() + (string)Application.Current.FindResource("EditGift_DateTimeConfirmPart3") + endTime.ToString() + (string)Application.Current.FindResource("EditGift_DateTimeConfirmPart4") + endTimeInChina.ToString() + (string)Application.Current.FindResource("EditGift_DateTimeConfirmPart5"), "DateTime Confirm", MessageBoxButton.OKCancel) == MessageBoxResult.Cancel) return;
 

@@ -152,17 +152,17 @@ namespace ZENNOBEX.Module.PromotionModule.PackageFunction
             }
 
             TimeZoneInfo localTZ = TimeZoneInfo.Local;
-            var offSetTime = localTZ.BaseUtcOffset.Hours;
+            var offSetTime = localTZ.BaseUtcOffset.TotalHours;
             DateTime startTime = _campaign.Promotion.FromDate;
             DateTime endTime = _campaign.Promotion.ToDate;
             // Stored dates are treated as UTC+8 and shifted into the machine's local zone for
-            // display. Example: at UTC+2, 16:00 stored becomes 16:00 - 8 + 2 = 10:00 local. Only
-            // the hour part of BaseUtcOffset is used, so minutes in an offset and daylight saving
-            // are ignored; when the offset is exactly 8 the values pass through unchanged.
+            // display. Example: at UTC+2, 16:00 stored becomes 16:00 - 8 + 2 = 10:00 local. The
+            // local offset in force on each date is used, so minutes in an offset and daylight
+            // saving are reflected; when the base offset is exactly 8 the values pass unchanged.
             if (offSetTime != 8)
             {
-                DateTime beginTimeLocal = startTime.AddHours(-8).AddHours(offSetTime);
-                DateTime endTimeLocal = endTime.AddHours(-8).AddHours(offSetTime);
+                DateTime beginTimeLocal = startTime.AddHours(-8).Add(localTZ.GetUtcOffset(startTime));
+                DateTime endTimeLocal = endTime.AddHours(-8).Add(localTZ.GetUtcOffset(endTime));
                 startTime = beginTimeLocal;
                 endTime = endTimeLocal;
             }
@@ -783,16 +783,15 @@ namespace ZENNOBEX.Module.PromotionModule.PackageFunction
 
             //同时转换为中国时间
             TimeZoneInfo localTZ = TimeZoneInfo.Local;
-            var offSetTime = localTZ.BaseUtcOffset.Hours;
+            var offSetTime = localTZ.BaseUtcOffset.TotalHours;
             if (offSetTime != 8)
             {
                 // Converts the picked local times to UTC+8, the inverse of the shift applied when
-                // loading. Example: at UTC+2, 10:00 local becomes 10:00 - 2 + 8 = 16:00. Only the
-                // whole-hour part of the standard offset is used, so a zone such as UTC+5:30 is
-                // shifted by 5 hours, and daylight saving is not applied because BaseUtcOffset
-                // ignores it.
-                DateTime beginTimeInChina = beginTime.AddHours(-offSetTime).AddHours(8);
-                DateTime endTimeInChina = endTime.AddHours(-offSetTime).AddHours(8);
+                // loading. Example: at UTC+2, 10:00 local becomes 10:00 - 2 + 8 = 16:00. The
+                // local offset in force on each date is used, so a zone such as UTC+5:30 is
+                // shifted by 5.5 hours, and daylight saving is applied.
+                DateTime beginTimeInChina = beginTime.AddHours(-localTZ.GetUtcOffset(beginTime).TotalHours).AddHours(8);
+                DateTime endTimeInChina = endTime.AddHours(-localTZ.GetUtcOffset(endTime).TotalHours).AddHours(8);
 
                 String info1 = (String)Application.Current.FindResource("EditGift_DateTimeConfirmPart1");
                 String info2 = (String)Application.Current.FindResource("EditGift_DateTimeConfirmPart2");

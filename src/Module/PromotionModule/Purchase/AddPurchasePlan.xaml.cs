@@ -222,17 +222,17 @@ namespace ZENNOBEX.Module.PromotionModule.Purchase
             }
 
             TimeZoneInfo localTZ = TimeZoneInfo.Local;
-            // Only the base offset's whole hours are used, so daylight saving and half-hour zones
-            // are not reflected.
-            int offSetTime = localTZ.BaseUtcOffset.Hours;
+            // The local offset in force on each date is used, so daylight saving and half-hour
+            // zones are reflected.
+            double offSetTime = localTZ.BaseUtcOffset.TotalHours;
             if (offSetTime != 8)
             {
                 // Converts local picker times to UTC+8, e.g. at UTC+1, 10:00 local becomes 17:00
                 // (10 - 1 + 8). Only start and end are shown for confirmation; the hot time is
                 // shifted silently.
-                DateTime HotTimeInChina = HotTime.AddHours(0 - offSetTime).AddHours(8);
-                DateTime beginTimeInChina = Fromdate.AddHours(0 - offSetTime).AddHours(8);
-                DateTime endTimeInChina = Todate.AddHours(0 - offSetTime).AddHours(8);
+                DateTime HotTimeInChina = HotTime.AddHours(-localTZ.GetUtcOffset(HotTime).TotalHours).AddHours(8);
+                DateTime beginTimeInChina = Fromdate.AddHours(-localTZ.GetUtcOffset(Fromdate).TotalHours).AddHours(8);
+                DateTime endTimeInChina = Todate.AddHours(-localTZ.GetUtcOffset(Todate).TotalHours).AddHours(8);
 
                 if (MessageBox.Show((string)Application.Current.FindResource("EditGift_DateTimeConfirmPart1") + Fromdate.ToString()
                     + (string)Application.Current.FindResource("EditGift_DateTimeConfirmPart2") + beginTimeInChina.ToString()

@@ -113,15 +113,15 @@ namespace ZENNOBEX.Module.PromotionModule.Purchase {
             DateTime frdate = plan.Frdate;
             DateTime todate = plan.Todate;
             TimeZoneInfo localTZ = TimeZoneInfo.Local;
-            // Only the whole hours of the base offset are used, so half-hour zones and daylight
-            // saving are not accounted for. Example: in UTC+1 a stored 12:00 shows as 12:00 - 8 +
+            // The local offset in force on each date is used, so half-hour zones and daylight
+            // saving are accounted for. Example: in UTC+1 a stored 12:00 shows as 12:00 - 8 +
             // 1 = 05:00.
-            int offSetTime = localTZ.BaseUtcOffset.Hours;
+            double offSetTime = localTZ.BaseUtcOffset.TotalHours;
             if (offSetTime != 8) //不是服務器時間
             {
-                DateTime HotTimeInUTC = hottime.AddHours(-8).AddHours(offSetTime);
-                DateTime beginTimeInUTC = frdate.AddHours(-8).AddHours(offSetTime);
-                DateTime endTimeInUTC = todate.AddHours(-8).AddHours(offSetTime);
+                DateTime HotTimeInUTC = hottime.AddHours(-8).Add(localTZ.GetUtcOffset(hottime));
+                DateTime beginTimeInUTC = frdate.AddHours(-8).Add(localTZ.GetUtcOffset(frdate));
+                DateTime endTimeInUTC = todate.AddHours(-8).Add(localTZ.GetUtcOffset(todate));
                 hottime = HotTimeInUTC;
                 frdate = beginTimeInUTC;
                 todate = endTimeInUTC;
@@ -357,14 +357,14 @@ namespace ZENNOBEX.Module.PromotionModule.Purchase {
                 return;
 
             TimeZoneInfo localTZ = TimeZoneInfo.Local;
-            int offSetTime = localTZ.BaseUtcOffset.Hours;
+            double offSetTime = localTZ.BaseUtcOffset.TotalHours;
             if (offSetTime != 8) //不是服務器時間
             {
                 // The reverse of Bind's shift. Example: local UTC+1 10:00 becomes 10:00 - 1 + 8 =
                 // 17:00 server time. The user has to confirm both values before anything is sent.
-                DateTime HotTimeInChina = HotTime.AddHours(0 - offSetTime).AddHours(8);
-                DateTime beginTimeInChina = Fromdate.AddHours(0 - offSetTime).AddHours(8);
-                DateTime endTimeInChina = Todate.AddHours(0 - offSetTime).AddHours(8);
+                DateTime HotTimeInChina = HotTime.AddHours(-localTZ.GetUtcOffset(HotTime).TotalHours).AddHours(8);
+                DateTime beginTimeInChina = Fromdate.AddHours(-localTZ.GetUtcOffset(Fromdate).TotalHours).AddHours(8);
+                DateTime endTimeInChina = Todate.AddHours(-localTZ.GetUtcOffset(Todate).TotalHours).AddHours(8);
 
                 if (MessageBox.Show((string)App.Current.FindResource("EditGift_DateTimeConfirmPart1") + Fromdate.ToString() + (string)App.Current.FindResource("EditGift_DateTimeConfirmPart2") + beginTimeInChina.ToString()
                         + (string)App.Current.FindResource("EditGift_DateTimeConfirmPart3") + Todate.ToString() + (string)App.Current.FindResource("EditGift_DateTimeConfirmPart4") + endTimeInChina.ToString() + (string)App.Current.FindResource("EditGift_DateTimeConfirmPart5")
