@@ -214,7 +214,9 @@ namespace ZENNOBEX.Module.PromotionModule.Purchase
                 MessageBox.Show(msg);
                 return;
             }
-            if (string.IsNullOrEmpty(Price.Text))
+            // decimal.TryParse uses the current culture; empty or non-numeric text is not saved.
+            decimal price;
+            if (!decimal.TryParse(Price.Text, out price))
             {
                 string msg = (string)Application.Current.FindResource("Purphase_InputPrice");//"输入价格.";
                 MessageBox.Show(msg);
@@ -249,9 +251,8 @@ namespace ZENNOBEX.Module.PromotionModule.Purchase
             }
 
             // The head is saved before the details; a failing detail later leaves the head already
-            // stored. The returned Process is not read here. decimal.Parse throws on a non-numeric
-            // price.
-            Process pro = await App.Controller.Client.SavePurchaseHeadAsync(App.Controller.UserToken, App.Controller.MarketID, HotTime, Fromdate, Todate, style.Text, decimal.Parse(Price.Text));
+            // stored. The returned Process is not read here.
+            Process pro = await App.Controller.Client.SavePurchaseHeadAsync(App.Controller.UserToken, App.Controller.MarketID, HotTime, Fromdate, Todate, style.Text, price);
 
             List<string> skunlist = new List<string>();
             string msgfail = (string)Application.Current.FindResource("Warnings_Fail2");//"保存失败.";

@@ -347,7 +347,9 @@ namespace ZENNOBEX.Module.PromotionModule.Purchase {
                 MessageBox.Show(msg);
                 return;
             }
-            if (string.IsNullOrEmpty(Price.Text))
+            // decimal.TryParse uses the current culture; empty or non-numeric text is not saved.
+            decimal price;
+            if (!decimal.TryParse(Price.Text, out price))
             {
                 var msg = (string)App.Current.FindResource("Purphase_InputPrice");
                 MessageBox.Show(msg);
@@ -378,9 +380,9 @@ namespace ZENNOBEX.Module.PromotionModule.Purchase {
             }
 
            // The header is saved before any detail row, so a detail failure later still leaves the
-           // new times and price stored. decimal.Parse throws on text that is not a number.
+           // new times and price stored.
            var pro = await App.Controller.Client.UpdatePurchaseHeadAsync(App.Controller.UserToken, plan.Id, HotTime,
-                                Fromdate, Todate, style.Text, decimal.Parse(Price.Text), App.Controller.MarketID);
+                                Fromdate, Todate, style.Text, price, App.Controller.MarketID);
 
             List<string> skunlist = new List<string>();
             var msgfail = (string)App.Current.FindResource("Warnings_Fail2");
