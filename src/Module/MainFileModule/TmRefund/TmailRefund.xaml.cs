@@ -113,25 +113,8 @@ namespace ZENNOBEX.Module.MainFileModule.TmRefund
         {
             Button bt = (Button)sender;
 
-            // Tag holds the row's Refundid, so "nick" here is a refund id, not a buyer name.
-            string nick = bt.Tag.ToString();
-
-
-            // FindName resolves against the namescope of the item template, so the named boxes and
-            // buttons belong to this row only.
-            StackPanel s = (StackPanel)bt.Parent;
-
-            StackPanel second = (StackPanel)s.Parent;
-
-            TextBox oldskun = (TextBox)s.FindName("oldskun");
-            TextBox newskun = (TextBox)s.FindName("newskun");
-
-            TextBox oldremark = (TextBox)s.FindName("oldremark");
-            TextBox newremark = (TextBox)s.FindName("newremark");
-
-            Button agree = (Button)s.FindName("agree");
-            string titling = agree.Tag.ToString();
-            string tagname = s.Tag.ToString();
+            // Tag holds the row's Refundid.
+            string refundId = bt.Tag.ToString();
 
             PopupWindow p = new PopupWindow();
             TmRefundEdit sou = new TmRefundEdit((ZENNOBEX.EOService.TmRefund)bt.DataContext, p);
@@ -144,7 +127,7 @@ namespace ZENNOBEX.Module.MainFileModule.TmRefund
                     newBind();
                 }
             };
-            string title = "换货编辑@" + nick;
+            string title = "换货编辑@" + refundId;
             
             p.SetContent(sou, title);
             p.ShowDialog();
