@@ -253,15 +253,15 @@ namespace ZENNOBEX.Common
                 // Labels become text entries of Type 2, carrying font family, size and content.
                 // There is no try block here, so a fractional label margin throws out of the whole
                 // method.
-                List<System.Windows.Controls.Label> ddd1 = new List<System.Windows.Controls.Label>();
+                List<System.Windows.Controls.Label> labels = new List<System.Windows.Controls.Label>();
                 foreach (var obj in grid.Children)
                 {
                     if (obj.GetType() == typeof(System.Windows.Controls.Label))
                     {
-                        ddd1.Add((System.Windows.Controls.Label)obj);
+                        labels.Add((System.Windows.Controls.Label)obj);
                     }
                 }
-                foreach (var label in ddd1)
+                foreach (var label in labels)
                 {
                     ImageMerge imgMerge = new ImageMerge();
                     imgMerge.Type = 2;
@@ -276,15 +276,15 @@ namespace ZENNOBEX.Common
                 // watermark or label entries. Their pixels are sent as bytes along with the path.
                 if (list.Count == 0)
                 {
-                    List<Image> ddd = new List<Image>();
+                    List<Image> images = new List<Image>();
                     foreach (var obj in grid.Children)
                     {
                         if (obj.GetType() == typeof(Image))
                         {
-                            ddd.Add((Image)obj);
+                            images.Add((Image)obj);
                         }
                     }
-                    foreach (var imageControl in ddd)
+                    foreach (var imageControl in images)
                     {
                         ImageMerge imgMerge = new ImageMerge();
                         imgMerge.Type = 3;
@@ -981,8 +981,8 @@ namespace ZENNOBEX.Common
                             tempurl = tempurl.ToUpper().Replace("PRODUCTPHOTO", "PHOTOSOURCE");
                             string temppath = tempurl.Substring(tempurl.LastIndexOf(c) + 1);
                             // A name with no underscore throws, and the original URL is kept.
-                            string bbbb = temppath.Substring(0, temppath.IndexOf("_")) + ".JPG";
-                            tempurl = tempurl.Replace(temppath, bbbb);
+                            string sourceFileName = temppath.Substring(0, temppath.IndexOf("_")) + ".JPG";
+                            tempurl = tempurl.Replace(temppath, sourceFileName);
                             onedetail.Imageurl = tempurl;
                         }
                     }

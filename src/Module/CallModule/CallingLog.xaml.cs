@@ -445,9 +445,9 @@ namespace ZENNOBEX.Module.CallModule
             }
             else
             {
-                CommunicationHistory[] abc = await App.Controller.Client.GetCustomerCommunicationHistoryAsync(communicationGuid, customer.CustomerGuid, moreall, type, todate);
-                dgCall.ItemsSource = abc;
-                if (abc.Length > 49)
+                CommunicationHistory[] history = await App.Controller.Client.GetCustomerCommunicationHistoryAsync(communicationGuid, customer.CustomerGuid, moreall, type, todate);
+                dgCall.ItemsSource = history;
+                if (history.Length > 49)
                 {
                     more.Visibility = Visibility.Visible;
                 }

@@ -897,8 +897,8 @@ namespace ZENNOBEX.Module.ImportDialog
                 string[] firstConversation = Regex.Split(exchanges[0], splitDialogistString);//去掉文件头
                 if (firstConversation.Length > 5)
                 {
-                    int sad = exchanges[0].IndexOf(firstConversation[4]);
-                    exchanges[0] = exchanges[0].Substring(sad);
+                    int bodyStart = exchanges[0].IndexOf(firstConversation[4]);
+                    exchanges[0] = exchanges[0].Substring(bodyStart);
                 }
 
                 foreach (string conversation in exchanges)//遍历多个对话
@@ -981,7 +981,7 @@ namespace ZENNOBEX.Module.ImportDialog
                     {
                         // true means the counterpart was not found yet, so a new conversation is
                         // started below.
-                        bool isContainKey = true;//标志列表中是否存在机器人昵称，true为假，false为真
+                        bool startNewConversation = true;//标志列表中是否存在机器人昵称，true为假，false为真
 
                         int index = 1;
                         // The counterpart's position in machanines matches the position of its
@@ -1006,19 +1006,19 @@ namespace ZENNOBEX.Module.ImportDialog
                                         // expects, with the time at the start and the speaker at
                                         // index 20.
                                         custworks.Add(str + splitDialogistString + time + " " + operator1 + ":" + content);
-                                        isContainKey = false;
+                                        startNewConversation = false;
                                         break;
                                     }
                                     index1++;
                                 }
-                                if (!isContainKey)
+                                if (!startNewConversation)
                                 {
                                     break;
                                 }
                             }
                             index++;
                         }
-                        if (isContainKey)
+                        if (startNewConversation)
                         {
                             if (operator1 == programerStr)
                             {

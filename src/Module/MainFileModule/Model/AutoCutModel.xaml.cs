@@ -455,18 +455,18 @@ namespace ZENNOBEX.Module.MainFileModule.Model
         /// </summary>
         public ArrayList GetChildren(DependencyObject root, String childName)
         {
-            ArrayList jets = new ArrayList();
+            ArrayList matches = new ArrayList();
             IEnumerable tmp = LogicalTreeHelper.GetChildren(root);
             foreach (object obj in tmp)
             {
                 if (obj is DependencyObject)
                 {
                     if (((DependencyObject)obj).DependencyObjectType.Name == childName)
-                        jets.Add(obj);
-                    jets.AddRange(GetChildren((DependencyObject)obj, childName));
+                        matches.Add(obj);
+                    matches.AddRange(GetChildren((DependencyObject)obj, childName));
                 }
             }
-            return jets;
+            return matches;
         }
 
 

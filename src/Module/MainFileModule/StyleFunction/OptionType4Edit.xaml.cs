@@ -65,16 +65,16 @@ namespace ZENNOBEX.Module.MainFileModule.StyleFunction
                 StringBuilder strBuild = new StringBuilder();
                 if (property.Options != null)
                 {
-                    string yes = "%";
-                    string ee = ";";
-                    string xx = "\t";
+                    string percentSign = "%";
+                    string separator = ";";
+                    string tab = "\t";
 
                     for (int i = 0; i < property.Options.Length; i++)
                     {
                         OptionOfSite option = property.Options[i];
                         if (!string.IsNullOrEmpty(option.Value))
                         {
-                            strBuild.Append(option.Optiondesc).Append(xx).Append(option.Value).Append(yes).Append(ee).AppendLine();
+                            strBuild.Append(option.Optiondesc).Append(tab).Append(option.Value).Append(percentSign).Append(separator).AppendLine();
 
 
                         }
@@ -90,16 +90,16 @@ namespace ZENNOBEX.Module.MainFileModule.StyleFunction
                 StringBuilder strBuild = new StringBuilder();
                 if (stanproperty.ChildrenOptions != null)
                 {
-                    string yes = "%";
-                    string ee = ";";
-                    string xx = "\t";
+                    string percentSign = "%";
+                    string separator = ";";
+                    string tab = "\t";
 
                     for (int i = 0; i < stanproperty.ChildrenOptions.Length; i++)
                     {
                         StandardOption option = stanproperty.ChildrenOptions[i];
                         if (!string.IsNullOrEmpty(option.Value))
                         {
-                            strBuild.Append(option.OpName).Append(xx).Append(option.Value).Append(yes).Append(ee).AppendLine();
+                            strBuild.Append(option.OpName).Append(tab).Append(option.Value).Append(percentSign).Append(separator).AppendLine();
 
 
                         }

@@ -1027,9 +1027,9 @@ namespace ZENNOBEX.Module.MainFileModule.StyleFunction
             AttributeValue[] atts = (AttributeValue[])ThicknessMasterDS.Source;
 
             CollectionViewSource ThicknessDS = this.FindResource("ThicknessDS") as CollectionViewSource;
-            AttributeValue[] vas = (AttributeValue[])ThicknessDS.Source;
+            AttributeValue[] thicknessValues = (AttributeValue[])ThicknessDS.Source;
 
-            List<AttributeValue> ls = vas.ToList();
+            List<AttributeValue> ls = thicknessValues.ToList();
 
             bool isChecked = false;
 
@@ -1067,10 +1067,10 @@ namespace ZENNOBEX.Module.MainFileModule.StyleFunction
             {
                 ls.Add(attItem);
             }
-            vas = ls.ToArray();
+            thicknessValues = ls.ToArray();
             // A new array is assigned so the bound view refreshes. Earlier references to the old
             // ThicknessDS array no longer see the change.
-            ThicknessDS.Source = vas;
+            ThicknessDS.Source = thicknessValues;
         }
 
         /// <summary>

@@ -559,10 +559,10 @@ namespace ZENNOBEX.Module.PromotionModule.PremiumFunction
             {
                 foreach (var e1 in pr.ToList())
                 {
-                    int asd = pr.ToList().IndexOf(e1);
+                    int index = pr.ToList().IndexOf(e1);
                     if (e1.PremiumPrice == d)
                     {
-                          pl.RemoveAt(asd);
+                          pl.RemoveAt(index);
                     }
                 }
 
@@ -571,10 +571,10 @@ namespace ZENNOBEX.Module.PromotionModule.PremiumFunction
             {
                 foreach (var e1 in pr.ToList())
                 {
-                    int asd = pr.ToList().IndexOf(e1);
+                    int index = pr.ToList().IndexOf(e1);
                     if (e1.PremiumPoint == d)
                     {
-                        pl.RemoveAt(asd);
+                        pl.RemoveAt(index);
                     }
                 }
             }

@@ -148,14 +148,14 @@ namespace ZENNOBEX.Module.PromotionModule.XXXMYFunction
                 xxxMy.Cancel = "N";
                 state(xxxMy.Cancel);
             }
-            XXXMYEdit Pgg = new XXXMYEdit(mainshell, this.xxxMy,this.channelID);
-            mainshell.NavigatePage(Pgg, "");
+            XXXMYEdit editPage = new XXXMYEdit(mainshell, this.xxxMy,this.channelID);
+            mainshell.NavigatePage(editPage, "");
         }
 
         private void btnOption_Click(object sender, RoutedEventArgs e)
         {
-            XXXMYEdit Pgg = new XXXMYEdit(mainshell, this.xxxMy,this.channelID);
-            mainshell.NavigatePage(Pgg, "");
+            XXXMYEdit editPage = new XXXMYEdit(mainshell, this.xxxMy,this.channelID);
+            mainshell.NavigatePage(editPage, "");
         }
 
         private void Page_Loaded_1(object sender, RoutedEventArgs e)
