@@ -30,8 +30,8 @@ namespace ZENNOBEX.Common
             for (int i = 0; i < VisualTreeHelper.GetChildrenCount(obj); i++)
             {
                 DependencyObject child = VisualTreeHelper.GetChild(obj, i);
-                if (child is T && ((T)child).Name == name)
-                    return (T)child;
+                if (child is T match && match.Name == name)
+                    return match;
                 T grandChild = GetChildObject<T>(child, name);
                 if (grandChild != null)
                     return grandChild;
@@ -46,8 +46,8 @@ namespace ZENNOBEX.Common
             for (int i = 0; i < VisualTreeHelper.GetChildrenCount(obj); i++)
             {
                 DependencyObject child = VisualTreeHelper.GetChild(obj, i);
-                if (child is T && ((T)child).Name == name)
-                    childList.Add((T)child);
+                if (child is T match && match.Name == name)
+                    childList.Add(match);
                 childList.AddRange(GetChildObjects<T>(child, name));
             }
             return childList;

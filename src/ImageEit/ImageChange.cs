@@ -24,7 +24,7 @@ namespace ImageEit
                     g.DrawImage(src, 0, 0, width, height);
                 }
                 EncoderParameters ep = new EncoderParameters(1);
-                ep.Param[0] = new EncoderParameter(Encoder.Quality, (long)quality);
+                ep.Param[0] = new EncoderParameter(Encoder.Quality, quality);
                 bmp.Save(dFile, ImageCodecInfo.GetImageEncoders().First(c => c.FormatID == ImageFormat.Jpeg.Guid), ep);
             }
         }
