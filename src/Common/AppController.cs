@@ -329,6 +329,14 @@ namespace ZENNOBEX.Common
             get
             {
 
+                // A cached client that has been closed, is closing, or has faulted is dropped
+                // and built again below.
+                if (_refundpos != null && (_refundpos.State == CommunicationState.Closed || _refundpos.State == CommunicationState.Closing || _refundpos.State == CommunicationState.Faulted))
+                {
+                    _refundpos.Abort();
+                    _refundpos = null;
+                }
+
                 if (_refundpos == null)
                 {
                     // The CN, AU and GB markets share the default endpoint configuration. Other
@@ -652,6 +660,14 @@ namespace ZENNOBEX.Common
         private EOServiceClient _webchatSvcClient = null;
         public EOServiceClient GetWebChatSvc()
         {
+            // A cached client that has been closed, is closing, or has faulted is dropped
+            // and built again below.
+            if (_webchatSvcClient != null && (_webchatSvcClient.State == CommunicationState.Closed || _webchatSvcClient.State == CommunicationState.Closing || _webchatSvcClient.State == CommunicationState.Faulted))
+            {
+                _webchatSvcClient.Abort();
+                _webchatSvcClient = null;
+            }
+
             if (_webchatSvcClient == null)
             {
                 // Non-CN markets, including a null MarketID, need the EOSvc_OS setting. If it is
@@ -673,6 +689,14 @@ namespace ZENNOBEX.Common
         private ZENNOBEX.EOPhotoService.EOPhotoServiceClient _eoPhotoSvcClient = null;
         public ZENNOBEX.EOPhotoService.EOPhotoServiceClient GetEOPhotoSvc()
         {
+            // A cached client that has been closed, is closing, or has faulted is dropped
+            // and built again below.
+            if (_eoPhotoSvcClient != null && (_eoPhotoSvcClient.State == CommunicationState.Closed || _eoPhotoSvcClient.State == CommunicationState.Closing || _eoPhotoSvcClient.State == CommunicationState.Faulted))
+            {
+                _eoPhotoSvcClient.Abort();
+                _eoPhotoSvcClient = null;
+            }
+
             if (_eoPhotoSvcClient == null)
             {
                 // EOPhotoSvc_OS is read for every market, so a missing key throws even for CN.
