@@ -186,7 +186,7 @@ namespace ZENNOBEX
                 App.Controller.UserToken = userToken;
                 if (App.Controller.MarketID == "CNWH")
                 {
-                    CurrentUser = checklogin(_user, password, 1);
+                    CurrentUser = checklogin(_user, password);
                     if (!CurrentUser.IsLogin)
                     {
                         string _message = (string)Application.Current.FindResource("Warnings_Login2");

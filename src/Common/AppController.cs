@@ -156,13 +156,11 @@ namespace ZENNOBEX.Common
                 {
                     foreach (string rolere in _role)
                     {
-                        // A role matches when any required entry, upper-cased, contains
-                        // "<MarketID>.<role>", also upper-cased. This is a substring test, not an
-                        // equality test. For example, with MarketID "CN" and role "Admin", the
-                        // required entry "cn.admin.write" matches. If _role is null, or mustroles
+                        // A role matches when any required entry, upper-cased, equals
+                        // "<MarketID>.<role>", also upper-cased. If _role is null, or mustroles
                         // is empty, the method returns false.
                         string str = (App.Controller.MarketID + "." + rolere).ToUpper();
-                        if (rolemust.ToUpper().Contains(str))
+                        if (rolemust.ToUpper() == str)
                         {
                             return true;
                         }
