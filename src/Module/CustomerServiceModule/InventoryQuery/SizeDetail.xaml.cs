@@ -79,6 +79,8 @@ namespace ZENNOBEX.Module.CustomerServiceModule.InventoryQuery
                 this._styl = null;
             }
 
+            try
+            {
             if (unitType == "inch")
             {
                 this._styl = await App.Controller.Client.GetStyleSizeAsync(StyleID, MarketID, this.Language ,App.Controller.UserToken);
@@ -89,6 +91,12 @@ namespace ZENNOBEX.Module.CustomerServiceModule.InventoryQuery
             }
             else
                 return;
+            }
+            catch
+            {
+                this._mainShell.SetStopProcessing();
+                throw;
+            }
 
             var sizeDS = this.FindResource("sizeDS") as CollectionViewSource;
             sizeDS.Source = this._styl.Sizes;
@@ -251,9 +259,7 @@ namespace ZENNOBEX.Module.CustomerServiceModule.InventoryQuery
                     s2 = 2;
                 else
                 {
-                    // This compares Gender exactly, while loaddetail upper-cases it before
-                    // comparing, so "men" here falls to base 28.
-                    if (styl.Gender == "MEN")
+                    if (styl.Gender.ToUpper() == "MEN")
                         s2 = 32;
                     else
                         s2 = 28;

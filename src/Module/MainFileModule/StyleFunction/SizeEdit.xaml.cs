@@ -363,15 +363,14 @@ namespace ZENNOBEX.Module.MainFileModule.StyleFunction
 
             if (sstype != null)
             {
-                // A new brush is never reference-equal to the button's background, so this branch
-                // is not taken and every click saves the clicked chart.
-                if (btn.Background == new SolidColorBrush(Colors.DeepSkyBlue))
+                if (btn.Background is SolidColorBrush && ((SolidColorBrush)btn.Background).Color == Colors.DeepSkyBlue)
                 {
                     if (MessageBox.Show(check1 + sstype.Value + "?", check2, MessageBoxButton.YesNo) == MessageBoxResult.Yes)
                     {
                         // An empty key clears the simple chart on the service.
                         rtn = App.Controller.Client.SaveSimpleFit(_styl.Id, "", App.Controller.UserToken);
-                        _styl.OldSizeChat = sstype.Key;
+                        _styl.OldSizeChat = string.Empty;
+                        btn.Background = new SolidColorBrush(Colors.White);
                         RefushOldSize();
 
                         if (rtn != 0)
@@ -469,7 +468,10 @@ namespace ZENNOBEX.Module.MainFileModule.StyleFunction
            // Regenerates the detail chart from the head values and range, replacing any edits,
            // then switches to the detail panel. SizeFitType "Y" marks the chart as generated,
            // which tightens checkFitDetail.
-           _styl.Sizes = CalcFitDetail(_styl,sizefrom.SelectedItem.ToString(),sizeto.SelectedItem.ToString()).ToArray();
+           if (sizefrom.SelectedItem == null || sizeto.SelectedItem == null) return;
+           List<Size> fitSizes = CalcFitDetail(_styl,sizefrom.SelectedItem.ToString(),sizeto.SelectedItem.ToString());
+           if (fitSizes == null) return;
+           _styl.Sizes = fitSizes.ToArray();
 
             // 常规尺码表
             CollectionViewSource sizeDS = this.FindResource("sizeDS") as CollectionViewSource;
@@ -495,17 +497,15 @@ namespace ZENNOBEX.Module.MainFileModule.StyleFunction
                     b = 2; // 文胸文裤
                 else
                 {
-                    // The comparison is case-sensitive here, while loaddetail upper-cases Gender,
-                    // so "Men" falls through to the 28 base.
-                    if (styl.Gender == "MEN")
+                    if (styl.Gender.ToUpper() == "MEN")
                         b = 32; // 男装
                     else 
                         b = 28; // 女装
                 }
             }
 
-            // A reversed range returns null rather than an empty list, so callers that chain
-            // ToArray() on the result will throw when "from" is above "to".
+            // A reversed range returns null rather than an empty list; callers check for it
+            // before they replace the chart.
             if (int.Parse(from) > int.Parse(to))
             {
                 return null;
@@ -647,6 +647,15 @@ namespace ZENNOBEX.Module.MainFileModule.StyleFunction
                         break;
                 }
                 
+                _mainShell.SetStopProcessing();
+                return;
+            }
+
+            // Every branch that uses the head recalculates the detail from the from/to range.
+            if (hashead && (sizefrom.SelectedItem == null || sizeto.SelectedItem == null ||
+                int.Parse(sizefrom.SelectedItem.ToString()) > int.Parse(sizeto.SelectedItem.ToString())))
+            {
+                MessageBox.Show(Application.Current.FindResource("SizeEdit_SaveError").ToString());
                 _mainShell.SetStopProcessing();
                 return;
             }
