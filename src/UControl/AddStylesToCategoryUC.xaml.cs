@@ -67,6 +67,7 @@ namespace ZENNOBEX.UControl
             }
             else
             {
+                _window.SetStopProcessing();
                 MessageBox.Show("Save Error");
                 return;
             }

@@ -76,8 +76,8 @@ namespace ZENNOBEX.UControl
 
             // The width covers every column, including an unfinished last one. For 2 columns: 5×3+2×250=515.
             canvasDomainPannel.Width = (MARGIN * (usedCol + 1)) + (usedCol * SQUARE);
-            // The height is 5×3+2×250×3=1515 pixels, which is three times the two-row grid height.
-            canvasDomainPannel.Height = (MARGIN * (totalRow + 1)) + (totalRow * SQUARE * 3);
+            // The height covers the two rows: 5×3+2×250=515 pixels.
+            canvasDomainPannel.Height = (MARGIN * (totalRow + 1)) + (totalRow * SQUARE);
 
 
 

@@ -109,7 +109,7 @@ namespace ZENNOBEX.Module.PhotoProcess
             string[] delList = Directory.GetDirectories(delPath);
             foreach (string dPath in delList)
             {
-                if (Directory.GetFiles(dPath).Length == 0 && Directory.GetDirectories(dPath).Length == 0)
+                if (Directory.GetFiles(dPath, "*", SearchOption.AllDirectories).Length == 0)
                 {
                     Directory.Delete(dPath, true);
                 }

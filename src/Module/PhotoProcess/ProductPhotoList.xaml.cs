@@ -102,18 +102,18 @@ namespace ZENNOBEX.Module.PhotoProcess
 
                         byte[] imgByts = Common.Common.ImagePathTobyteArray(filepath);
                         bool errFile = true;
-                        // A file is valid only if its full upper-cased path contains SEAL, PHCOLR
+                        // A file is valid only if its upper-cased name contains SEAL, PHCOLR
                         // or PHJDPI. Any other file keeps errFile true, is skipped on confirm, and
                         // stops its folder from being deleted.
-                        if (filepath.ToUpper().Contains("SEAL"))
+                        if (fileName.ToUpper().Contains("SEAL"))
                         {
                             errFile = false;
                         }
-                        if (filepath.ToUpper().Contains("PHCOLR"))
+                        if (fileName.ToUpper().Contains("PHCOLR"))
                         {
                             errFile = false;
                         }
-                        if (filepath.ToUpper().Contains("PHJDPI"))
+                        if (fileName.ToUpper().Contains("PHJDPI"))
                         {
                             errFile = false;
                         }
@@ -313,7 +313,8 @@ namespace ZENNOBEX.Module.PhotoProcess
         }
         /// <summary>
         /// Error folders are only removed from the view, never deleted. A valid folder is deleted
-        /// recursively only if none of its images was flagged as an error.
+        /// recursively only if none of its images was flagged as an error and no other file is
+        /// left in it.
         /// </summary>
         private async void btnConfirm_Click(object sender, RoutedEventArgs e)
         {
@@ -373,10 +374,10 @@ namespace ZENNOBEX.Module.PhotoProcess
                     _processPhotoFolder = cfolder;
                     await ReBindAsync();
                     _processPhotoFolder = null;
-                    if (delFolderStat)
+                    if (delFolderStat && Directory.GetFiles(delfolder, "*", SearchOption.AllDirectories).Length == 0)
                     {
-                        // Deletes the whole folder tree with anything left in it. By this point
-                        // every image in it was valid and has been sent.
+                        // Deletes the folder tree once every image in it was valid and has been
+                        // sent, and no other file is left in it.
                         Directory.Delete(delfolder, true);
                     }
                 }

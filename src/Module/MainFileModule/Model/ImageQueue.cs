@@ -50,11 +50,11 @@ namespace ZENNOBEX.Module.MainFileModule.Model
                 }
                 if (info != null)
                 {
-                    Uri uri = new Uri(info.url);
                     BitmapImage imgsource = null;
 
                     try
                     {
+                        Uri uri = new Uri(info.url);
 
                         // Only the http scheme is fetched. Any other scheme yields no image and no
                         // callback.

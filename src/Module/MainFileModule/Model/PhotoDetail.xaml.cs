@@ -75,6 +75,8 @@ namespace ZENNOBEX.Module.MainFileModule.Model
             this.genderid = App.Controller.Client.GetGenderId(App.Controller.MarketID, this.AlbumID, App.Controller.UserToken);
             string ImageLocation = string.Empty;
             string data = (string) ((Button) sender).CommandParameter;
+            // BindDetail's "(VIP)" mark is for the button's text only; the file has no such suffix.
+            data = data.Replace("(VIP)", string.Empty);
             // A URL is turned into the package's file path on the share by keeping only the text
             // after the last "/".
             if (data.Contains("http:"))
@@ -189,7 +191,8 @@ namespace ZENNOBEX.Module.MainFileModule.Model
                 {
                     Bitmap img = new Bitmap(path);
                     // An SEL image exactly 1100 px wide marks the photo as VIP. The suffix is
-                    // added to FileString, and FileString is also the value passed on click.
+                    // added to FileString, which is also the value passed on click, where
+                    // AddPhotos_Click takes it off again.
                     if (img.Width == 0x44c)//1100
                     {
                         this.modelPhotos.Photos[i].FileString = this.modelPhotos.Photos[i].FileString + "(VIP)";
