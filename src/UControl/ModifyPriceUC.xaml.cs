@@ -107,29 +107,40 @@ namespace ZENNOBEX.UControl
 
         /// <summary>
         /// Saves each previewed row one call at a time, in order. The window closes only after the
-        /// last call returns.
+        /// last call returns, and only when no row failed.
         /// </summary>
         private async void btnConfirm_Click(object sender, RoutedEventArgs e)
         {
             var mdDS = this.FindResource("detailDS") as CollectionViewSource;
             // The cast assumes Bind set the source to an array of ModifyPriceDetail.
             var mds = (ModifyPriceDetail[])mdDS.Source;
+            ZENNOBEX.EOService.Process failed = null;
 
             try
             {
             foreach (ModifyPriceDetail md in mds)
             {
-                // The return value is not checked, so "Done" appears even if the service reports
-                // an error for some row.
+                // Every row is sent; the first row the service reports as an error is shown
+                // instead of "Done", and the window stays open.
                 var err = await App.Controller.Client.SaveModifyPriceAsync(
                     _marketID, _levelID, _type, md.StyleID, md.ColorID, md.SizeID, md.ModifyPrice, md.EndModifyPrice, md.Commision, md.EndCommisison,
                     _beginTime, _endTime, App.Controller.LoginName, md.Reason, string.Empty, _tagID, Guid.Empty, false,
                     false, App.Controller.UserToken);
+                if (err.IsError && failed == null)
+                {
+                    failed = err;
+                }
             }
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                return;
+            }
+
+            if (failed != null)
+            {
+                MessageBox.Show(failed.ErrorDescription);
                 return;
             }
 

@@ -122,8 +122,7 @@ namespace ZENNOBEX.Module.ModifyPrice
                 // Reloads the history when the edit popup closes, so new batches appear.
                 popup.Closing += new System.ComponentModel.CancelEventHandler(popup_Closing);
                 string levelID = "153";
-                // These markets send an empty level; every other market uses 153. This list
-                // includes AU and GB, which Bind's list does not.
+                // These markets send an empty level; every other market uses 153, as in Bind.
                 if (App.Controller.MarketID == "MY" || App.Controller.MarketID == "MM" || App.Controller.MarketID == "ID" || App.Controller.MarketID == "TH"
                     || App.Controller.MarketID == "PH" || App.Controller.MarketID == "AU" || App.Controller.MarketID == "GB" || App.Controller.MarketID == "ME") levelID = "";
                 ModifyPriceParasUC Header = new ModifyPriceParasUC(popup, App.Controller.Brand, App.Controller.MarketID, levelID);
@@ -282,7 +281,7 @@ namespace ZENNOBEX.Module.ModifyPrice
                 this.levelLabel.Visibility = Visibility.Collapsed;
                 string levelID = "153";
                 if (App.Controller.MarketID == "MY" || App.Controller.MarketID == "MM" || App.Controller.MarketID == "ID" || App.Controller.MarketID == "TH"
-                    || App.Controller.MarketID == "PH" || App.Controller.MarketID == "ME") levelID = "";
+                    || App.Controller.MarketID == "PH" || App.Controller.MarketID == "AU" || App.Controller.MarketID == "GB" || App.Controller.MarketID == "ME") levelID = "";
                 headerS = await App.Controller.Client.GetModifyPriceHistoryAsync(App.Controller.Brand, App.Controller.MarketID, levelID, App.Controller.UserToken);
                 btnOUT.Visibility = System.Windows.Visibility.Collapsed;
             }

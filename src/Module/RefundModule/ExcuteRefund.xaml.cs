@@ -147,12 +147,14 @@ namespace ZENNOBEX.Module.RefundModule
 
                 // Builds the item list the service expects, "SkuID,qty;" per line with a quantity
                 // above zero, appended to the text passed in. For example, two of A1 and one of B3
-                // give "A1,2;B3,1;". Lines with zero quantity are left out.
+                // give "A1,2;B3,1;". Lines with zero quantity are left out. The list is built
+                // anew on each save, so a save pressed again after a failure sends it once.
+                string items = _msg;
                 foreach (RefundSku rf in _refundSkuList)
                 {
                     if (rf.Actqty > 0)
                     {
-                        _msg += rf.Sku.SkuID + "," + rf.Actqty + ";";
+                        items += rf.Sku.SkuID + "," + rf.Actqty + ";";
                     }
                 }
 
@@ -164,7 +166,7 @@ namespace ZENNOBEX.Module.RefundModule
                     // The payment code comes from the combo's SelectedValuePath, which is PayCode.
                     // The XAML sets SelectedIndex to 0, so a value exists once the pay types have
                     // loaded.
-                    ret = App.Controller.RefundPos.SaveReturnOrder(App.Controller.MarketID, _msg, App.Controller.UserName, App.Controller.PosID, _IsFollow, PayType.SelectedValue.ToString());
+                    ret = App.Controller.RefundPos.SaveReturnOrder(App.Controller.MarketID, items, App.Controller.UserName, App.Controller.PosID, _IsFollow, PayType.SelectedValue.ToString());
                     if (!ret.result)
                     {
                         MessageBox.Show(ret.errmsg);//接口报错
@@ -460,7 +462,8 @@ namespace ZENNOBEX.Module.RefundModule
         {
             ComboBox cmb = (ComboBox)sender;
             // This uses the city chosen by cmbCity_Loaded. If no city matched, selectBox has not
-            // been set here.
+            // been set, and no districts are loaded.
+            if (selectBox == null) return;
             DataSet Distinctds = await App.Controller.Client.GetDistrictAsync(selectBox.ID, App.Controller.UserToken);
             distinctList = new List<ComboBoxList>();
             foreach (DataRow dr in Distinctds.Tables[0].Rows)

@@ -59,13 +59,14 @@ namespace ZENNOBEX.Module.PromotionModule.PackageFunction
 
         /// <summary>
         /// async void so it can be called from Loaded and the language switch; callers cannot await
-        /// it, and an exception from the service call is not caught here.
+        /// it. An exception from the service call hides the indicator and goes on to the
+        /// program's own handler.
         /// </summary>
         public async void Bind()
         {
-            // The shell's indicator stays visible if the service call throws, because the hide
-            // below is never reached.
             _shell.progressIndicator.Visibility = Visibility.Visible;
+            try
+            {
             //透過Channeld 及 MarketID 取得所有CampaignID
             var campaigns = await App.Controller.Client.GetCampaignByChannelAsync(App.Controller.MarketID, _channelID, App.Controller.LangID, App.Controller.UserToken);
             
@@ -73,8 +74,11 @@ namespace ZENNOBEX.Module.PromotionModule.PackageFunction
             // never appends duplicates.
             CollectionViewSource campaignDS = this.FindResource("campaignDS") as CollectionViewSource;
             campaignDS.Source = campaigns;
-
-            _shell.progressIndicator.Visibility = Visibility.Hidden;
+            }
+            finally
+            {
+                _shell.progressIndicator.Visibility = Visibility.Hidden;
+            }
         }
 
         /// <summary>
