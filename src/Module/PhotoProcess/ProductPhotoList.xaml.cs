@@ -319,6 +319,8 @@ namespace ZENNOBEX.Module.PhotoProcess
         private async void btnConfirm_Click(object sender, RoutedEventArgs e)
         {
             List<Process> processList = new List<Process>();
+            try
+            {
             foreach (ProcessPhotoFolder cfolder in _CurPhotoFolders)
             {
                 _showPhotoDetails = cfolder.ProductPhotos.ToList();
@@ -390,6 +392,14 @@ namespace ZENNOBEX.Module.PhotoProcess
                     _showPhotoFolders.Remove(removeItem);
                     await ReBindAsync();
                 }
+            }
+            }
+            catch
+            {
+                // A failed send or read reloads the list from disk, so files already sent and
+                // deleted are not sent again; the program's handler then shows the error.
+                Bind();
+                throw;
             }
             // Reloads from disk. Bind empties the lists first, so only the new scan is shown.
             Bind();

@@ -239,10 +239,26 @@ namespace ZENNOBEX.Module.MainFileModule.CheckStyleProblem
                         }
                         else
                         {
-                            string productUrl = await ep.GenViewIDAsync(fi.Directory.Name, fi.Name, targetPath, PhotoSize.Size_0200_0200);
+                            string productUrl = string.Empty;
+                            try
+                            {
+                                // As in the VIP branch, a throw is treated as no thumbnail.
+                                productUrl = await ep.GenViewIDAsync(fi.Directory.Name, fi.Name, targetPath, PhotoSize.Size_0200_0200);
+                            }
+                            catch
+                            {
+                                productUrl = "";
+                            }
                             if (!File.Exists(productUrl))
                             {
-                                productUrl = await ep.GenViewIDAsync(fi.Directory.Name, fi.Name, targetPath, PhotoSize.Size_0100_0125);
+                                try
+                                {
+                                    productUrl = await ep.GenViewIDAsync(fi.Directory.Name, fi.Name, targetPath, PhotoSize.Size_0100_0125);
+                                }
+                                catch
+                                {
+                                    productUrl = "";
+                                }
                             }
                             if (File.Exists(productUrl))
                             {
@@ -1461,10 +1477,26 @@ namespace ZENNOBEX.Module.MainFileModule.CheckStyleProblem
                         }
                         else
                         {
-                            string productUrl = await ep.GenViewIDAsync(fi.Directory.Name, fi.Name, targetPath, PhotoSize.Size_0200_0200);
+                            string productUrl = string.Empty;
+                            try
+                            {
+                                // As in the VIP branch, a throw is treated as no thumbnail.
+                                productUrl = await ep.GenViewIDAsync(fi.Directory.Name, fi.Name, targetPath, PhotoSize.Size_0200_0200);
+                            }
+                            catch
+                            {
+                                productUrl = "";
+                            }
                             if (!File.Exists(productUrl))
                             {
-                                productUrl = await ep.GenViewIDAsync(fi.Directory.Name, fi.Name, targetPath, PhotoSize.Size_0100_0125);
+                                try
+                                {
+                                    productUrl = await ep.GenViewIDAsync(fi.Directory.Name, fi.Name, targetPath, PhotoSize.Size_0100_0125);
+                                }
+                                catch
+                                {
+                                    productUrl = "";
+                                }
                             }
                             if (File.Exists(productUrl))
                             {

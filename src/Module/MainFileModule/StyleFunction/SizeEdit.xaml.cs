@@ -1500,11 +1500,14 @@ namespace ZENNOBEX.Module.MainFileModule.StyleFunction
             }
             else
             {
+                // One key for the new column in every row, numbered past the first row's columns,
+                // so columns added one after another keep apart.
+                string newkey = "temp_" + (_styl.CustomSizeChat[0].Detail.Length + 1).ToString();
                 foreach (CustomSize cs in _styl.CustomSizeChat)
                 {
                     SizeSpecific ss = new SizeSpecific();
                     ss.IsOld = false;
-                    ss.Key = "";
+                    ss.Key = newkey;
                     ss.Name = "";
                     ss.Value = 0;
 
